@@ -7,6 +7,7 @@ namespace ReportInverter {
       using System.Resources;
       using System.Windows.Forms;
       using AddinExpress.MSO;
+      using Excel = Microsoft.Office.Interop.Excel;
 
 
     [GuidAttribute("CB44B9B8-BC00-419A-BADE-3773F6CE5074"), ProgId("ReportInverter.AddinModule")]

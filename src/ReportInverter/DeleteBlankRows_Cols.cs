@@ -6,6 +6,7 @@ using System.Globalization;
 using System.Threading;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using Excel = Microsoft.Office.Interop.Excel;
 
 namespace ReportInverter
 {

@@ -9,9 +9,7 @@ namespace ReportInverter {
     using System.Drawing;
     using System.Text;
     using System.Runtime.InteropServices;
-    using RefEditNet;
     using btDataRSel;
-    using MsgsResources;
     
     /// <summary>
     /// Dialog that deletes every group of rows in a data area that matches a chosen block of cells.

@@ -9,7 +9,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using AddinExpress.MSO;
-using Microsoft.Office.Core;
 using Excel = Microsoft.Office.Interop.Excel;
 using btDataRSel;
 using ReportInverter.Properties;

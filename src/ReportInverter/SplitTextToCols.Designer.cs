@@ -6,6 +6,7 @@ namespace ReportInverter
     using System.Drawing;
     using System.Text;
     using System.Windows.Forms;
+    using Excel = Microsoft.Office.Interop.Excel;
     
 internal partial class SplitTextToCols : System.Windows.Forms.Form
 {

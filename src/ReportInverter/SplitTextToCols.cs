@@ -7,6 +7,7 @@ namespace ReportInverter
     using System.Threading;
     using System.Globalization;
     using AddinExpress.MSO;
+    using Excel = Microsoft.Office.Interop.Excel;
 
     /// <summary>
     /// Segmenta una columna de datos en varias columnas de acuerdo
