@@ -167,7 +167,7 @@ namespace Microsoft.Office.Interop.Excel
         internal void Activar(Workbook libro) { LibroActivo = libro; }
     }
 
-    public class Workbooks : IEnumerable
+    public class Workbooks
     {
         readonly ApplicationClass app;
         internal Workbooks(ApplicationClass app) { this.app = app; }
@@ -182,7 +182,6 @@ namespace Microsoft.Office.Interop.Excel
             return libro;
         }
 
-        public IEnumerator GetEnumerator() { return app.Libros.GetEnumerator(); }
     }
 
     public class Workbook
@@ -421,13 +420,12 @@ namespace Microsoft.Office.Interop.Excel
         internal static COMException Error() { return new COMException("Exception from HRESULT: 0x800A03EC", unchecked((int)0x800A03EC)); }
     }
 
-    public class Areas : IEnumerable
+    public class Areas
     {
         readonly Range rango;
         internal Areas(Range rango) { this.rango = rango; }
         public int Count { get { return rango.Areas_.Count; } }
         public Range this[int Index] { get { return new Range(rango.Hoja, rango.Areas_[Index - 1]); } }
-        public IEnumerator GetEnumerator() { for (int i = 1; i <= Count; i++) yield return this[i]; }
     }
 
     public class Interior
