@@ -675,6 +675,9 @@ namespace Microsoft.Office.Interop.Excel
         {
             int h = m.GetLength(0), w = m.GetLength(1);
             int veR = A.Rows % h == 0 ? A.Rows / h : 1, veC = A.Cols % w == 0 ? A.Cols / w : 1;
+            // The host refuses to paste over part of a merged cell.
+            var bloque = new Area(A.R1, A.C1, A.R1 + h * veR - 1, A.C1 + w * veC - 1);
+            if (Hoja.Combinadas.Any(m => m.Intersects(bloque) && !(bloque.Contains(m.R1, m.C1) && bloque.Contains(m.R2, m.C2)))) throw Direcciones.Error();
             for (int i = 0; i < h * veR; i++)
                 for (int j = 0; j < w * veC; j++)
                 {

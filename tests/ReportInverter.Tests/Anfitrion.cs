@@ -81,7 +81,8 @@ namespace ReportInverter.Tests
                 {
                     if (f.GetType().Name != "MessageBoxForm") continue;
                     textos.Add(Campo<string>(f, "msgbox_text"));
-                    var boton = respuesta == null ? null : Campo<Button[]>(f, "buttons").FirstOrDefault(b => b != null && b.DialogResult == respuesta);
+                    // Mono's box sets its result in the buttons' Click (its Yes button has DialogResult None), so the text finds it.
+                    var boton = respuesta == null ? null : Campo<Button[]>(f, "buttons").FirstOrDefault(b => b != null && (b.DialogResult == respuesta || b.Text == respuesta.ToString()));
                     if (boton != null) boton.PerformClick(); else f.Close();
                 }
             };
