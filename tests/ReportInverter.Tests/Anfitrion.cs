@@ -35,9 +35,7 @@ namespace ReportInverter.Tests
                 for (int c = 0; c < campos.Length; c++)
                     if (campos[c].Length > 0) ((Excel.Range)hoja.Cells[r + 1, c + 1]).Value2 = campos[c];
             }
-            var modulo = new AddinExpress.MSO.ADXAddinModule();
-            modulo.Conectar(App);
-            Supp.productName = "ReportInverter";
+            new AddinModule().Conectar(App);
             return hoja;
         }
 
