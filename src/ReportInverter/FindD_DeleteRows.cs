@@ -234,6 +234,7 @@ namespace ReportInverter {
                         ((Excel._Worksheet)Supp.hActiva).Activate();
                         celdasBusqueda = null;
                         celdasBusqueda = (Excel.Range)((Excel._Worksheet)Supp.hActiva).get_Range(((Excel._Worksheet)Supp.hActiva).Cells[renIniBusq, colIniBusqT],((Excel._Worksheet)Supp.hActiva).Cells[renFinBusqT, colFinBusqT]);
+                        _1erCeldaFilaBusq = (Excel.Range)((Excel._Worksheet)Supp.hActiva).Cells[renFinBusqT, colIniBusq];
                         Application.DoEvents();
                     }
                     // The finally block always sets this back to true.

@@ -749,11 +749,14 @@ namespace Microsoft.Office.Interop.Excel
 
         /// <summary>
         /// Finds the next (or previous) non-empty cell after 'After' (by default the top-left cell, so
-        /// that cell is searched last), wrapping around the range. What may hold * and ? wildcards.
+        /// that cell is searched last), wrapping around the range. What may hold * and ? wildcards;
+        /// a Range given as What stands for its value. After must be a cell of this range.
         /// </summary>
         public Range Find(object What, object After, object LookIn, object LookAt, object SearchOrder, XlSearchDirection SearchDirection, object MatchCase, object MatchByte, object SearchFormat = null)
         {
-            string patron = Convert.ToString(What, EnUs);
+            var despues = After as Range;
+            if (despues != null && (despues.Hoja != Hoja || !Areas_.Any(a => a.Contains(despues.A.R1, despues.A.C1)))) throw Direcciones.Error();
+            string patron = What is Range ? Texto(((Range)What).Primera()) : Convert.ToString(What, EnUs);
             bool entero = LookAt is XlLookAt && (XlLookAt)LookAt == XlLookAt.xlWhole;
             bool mayus = MatchCase is bool && (bool)MatchCase;
             bool porCols = SearchOrder is XlSearchOrder && (XlSearchOrder)SearchOrder == XlSearchOrder.xlByColumns;
@@ -761,7 +764,6 @@ namespace Microsoft.Office.Interop.Excel
             if (entero) re = "^" + re + "$";
             var rx = new System.Text.RegularExpressions.Regex(re, System.Text.RegularExpressions.RegexOptions.Singleline | (mayus ? 0 : System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.CultureInvariant));
             Func<Area, long> orden = p => porCols ? ((long)p.C1 << 21) | (uint)p.R1 : ((long)p.R1 << 15) | (uint)p.C1;
-            var despues = After as Range;
             long desde = orden(despues != null ? despues.A : new Area(A.R1, A.C1, A.R1, A.C1));
             var hallados = CeldasConValor().Where(kv => rx.IsMatch(Texto(kv.Value))).Select(kv => kv.Key).OrderBy(orden).ToList();
             if (hallados.Count == 0) return null;
