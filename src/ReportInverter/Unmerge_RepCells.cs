@@ -258,7 +258,7 @@ namespace ReportInverter
                             rango.UnMerge();
                             // Writing one value to the whole former area copies the cell's value
                             // into every cell that was merged.
-                            rangoMerge.Value = rango.Value;
+                            rangoMerge.Value = ((Excel.Range)rangoMerge.Cells[1, 1]).Value;
                         }
 
                         //avanza la barra de progreso si corresponde
