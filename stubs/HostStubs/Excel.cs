@@ -432,21 +432,31 @@ namespace Microsoft.Office.Interop.Excel
 
     public class Interior
     {
-        internal const int SinRelleno = 16777215;
+        /// <summary>No fill, which ColorIndex tells apart from a white fill.</summary>
+        internal const int SinRelleno = (int)Constants.xlNone;
         readonly Range rango;
         internal Interior(Range rango) { this.rango = rango; }
 
         /// <summary>The fill colour as an RGB number; white (16777215) when the cell has no fill.</summary>
         public object Color
         {
-            get { return (double)rango.Primera().Relleno; }
+            get { int r = rango.Primera().Relleno; return (double)(r == SinRelleno ? 16777215 : r); }
             internal set { foreach (var p in rango.Posiciones()) rango.Hoja.Obtener(p.R1, p.C1).Relleno = Convert.ToInt32(value); }
         }
 
         public object ColorIndex
         {
             get { return rango.Primera().Relleno == SinRelleno ? (object)(int)Constants.xlNone : 1; }
-            set { if (Convert.ToInt32(value) == (int)Constants.xlNone) Color = SinRelleno; }
+            set
+            {
+                if (Convert.ToInt32(value) != (int)Constants.xlNone) return;
+                // Only the cells the sheet holds can have a fill, so a whole column stays cheap.
+                foreach (var kv in rango.Hoja.Todas().Where(x => rango.Areas_.Any(a => a.Intersects(x.Key))).ToList())
+                {
+                    kv.Value.Relleno = SinRelleno;
+                    rango.Hoja.Poner(kv.Key.R1, kv.Key.C1, kv.Value);
+                }
+            }
         }
     }
 
