@@ -430,21 +430,31 @@ namespace Microsoft.Office.Interop.Excel
 
     public class Interior
     {
-        internal const int SinRelleno = 16777215;
+        /// <summary>No fill, which ColorIndex tells apart from a white fill.</summary>
+        internal const int SinRelleno = (int)Constants.xlNone;
         readonly Range rango;
         internal Interior(Range rango) { this.rango = rango; }
 
         /// <summary>The fill colour as an RGB number; white (16777215) when the cell has no fill.</summary>
         public object Color
         {
-            get { return (double)rango.Primera().Relleno; }
+            get { int r = rango.Primera().Relleno; return (double)(r == SinRelleno ? 16777215 : r); }
             internal set { foreach (var p in rango.Posiciones()) rango.Hoja.Obtener(p.R1, p.C1).Relleno = Convert.ToInt32(value); }
         }
 
         public object ColorIndex
         {
             get { return rango.Primera().Relleno == SinRelleno ? (object)(int)Constants.xlNone : 1; }
-            set { if (Convert.ToInt32(value) == (int)Constants.xlNone) Color = SinRelleno; }
+            set
+            {
+                if (Convert.ToInt32(value) != (int)Constants.xlNone) return;
+                // Only the cells the sheet holds can have a fill, so a whole column stays cheap.
+                foreach (var kv in rango.Hoja.Todas().Where(x => rango.Areas_.Any(a => a.Intersects(x.Key))).ToList())
+                {
+                    kv.Value.Relleno = SinRelleno;
+                    rango.Hoja.Poner(kv.Key.R1, kv.Key.C1, kv.Value);
+                }
+            }
         }
     }
 
@@ -750,11 +760,14 @@ namespace Microsoft.Office.Interop.Excel
 
         /// <summary>
         /// Finds the next (or previous) non-empty cell after 'After' (by default the top-left cell, so
-        /// that cell is searched last), wrapping around the range. What may hold * and ? wildcards.
+        /// that cell is searched last), wrapping around the range. What may hold * and ? wildcards;
+        /// a Range given as What stands for its value. After must be a cell of this range.
         /// </summary>
         public Range Find(object What, object After, object LookIn, object LookAt, object SearchOrder, XlSearchDirection SearchDirection, object MatchCase, object MatchByte, object SearchFormat = null)
         {
-            string patron = Convert.ToString(What, EnUs);
+            var despues = After as Range;
+            if (despues != null && (despues.Hoja != Hoja || !Areas_.Any(a => a.Contains(despues.A.R1, despues.A.C1)))) throw Direcciones.Error();
+            string patron = What is Range ? Texto(((Range)What).Primera()) : Convert.ToString(What, EnUs);
             bool entero = LookAt is XlLookAt && (XlLookAt)LookAt == XlLookAt.xlWhole;
             bool mayus = MatchCase is bool && (bool)MatchCase;
             bool porCols = SearchOrder is XlSearchOrder && (XlSearchOrder)SearchOrder == XlSearchOrder.xlByColumns;
@@ -762,7 +775,6 @@ namespace Microsoft.Office.Interop.Excel
             if (entero) re = "^" + re + "$";
             var rx = new System.Text.RegularExpressions.Regex(re, System.Text.RegularExpressions.RegexOptions.Singleline | (mayus ? 0 : System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.CultureInvariant));
             Func<Area, long> orden = p => porCols ? ((long)p.C1 << 21) | (uint)p.R1 : ((long)p.R1 << 15) | (uint)p.C1;
-            var despues = After as Range;
             long desde = orden(despues != null ? despues.A : new Area(A.R1, A.C1, A.R1, A.C1));
             var hallados = CeldasConValor().Where(kv => rx.IsMatch(Texto(kv.Value))).Select(kv => kv.Key).OrderBy(orden).ToList();
             if (hallados.Count == 0) return null;
