@@ -85,7 +85,7 @@ namespace ExcelHost
             foreach (var c in controles)
             {
                 if (c is ADXRibbonButton)
-                    Console.WriteLine(sangria + Visible(((ADXRibbonButton)c).Caption) + (((ADXRibbonButton)c).Enabled ? "" : " (disabled)"));
+                    Console.WriteLine(sangria + Visible(((ADXRibbonButton)c).Caption) + (((ADXRibbonButton)c).Enabled ? "  [enabled]" : "  [disabled]"));
                 else if (c is ADXRibbonLabel)
                     Console.WriteLine(sangria + Visible(((ADXRibbonLabel)c).Caption));
                 else if (c is ADXRibbonMenu)
