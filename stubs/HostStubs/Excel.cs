@@ -340,7 +340,8 @@ namespace Microsoft.Office.Interop.Excel
                 for (int i = 0; i < rg.Areas_.Count; i++)
                 {
                     var a = ajustar(rg.Areas_[i]);
-                    if (a.HasValue) rg.Areas_[i] = a.Value;
+                    // Only a range that moves changes, so one being walked by foreach can stay untouched.
+                    if (a.HasValue && !a.Value.Equals(rg.Areas_[i])) rg.Areas_[i] = a.Value;
                 }
             }
         }
