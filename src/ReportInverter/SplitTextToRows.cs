@@ -372,6 +372,7 @@ namespace ReportInverter
 
                                         // segmentar datos
                                         string[] resultado;
+                                        numRes = 1; // una celda vacia a segmentar da un solo renglon
                                         if (resColSeg.get_Offset(dPo, 0).Value2 != null)
                                         {
                                             // Value2 returns dates as a double while Value returns
