@@ -305,6 +305,8 @@ namespace ReportInverter
 								{
 									filaActual.EntireRow.Delete(Missing.Value);
 									renFinDatosOr -= 1;
+									// The field rows already collected below move up one row.
+									if(renHIni != 0) { renHIni -= 1; renHFin -= 1; }
 								}
 								else if(renHIni != 0)
 								{
@@ -330,6 +332,10 @@ namespace ReportInverter
 						reubicaCols(colIniDatos, colFinDatos, renHeadersIni, renFinDatosOr, 
 							colsInsPos, colsInsNum, colsInsOcup, totalColsAreaDatos);
 					}
+					else
+						// No field row was found: the placeholder columns go again.
+						Supp.hActiva.get_Range(Supp.hActiva.Cells[renHeadersIni, colFinDatos+1],
+							Supp.hActiva.Cells[renHeadersIni, colFinDatos+totBitsSel]).EntireColumn.Delete(Missing.Value);
 
 					rFilaColFirst = Supp.hActiva.get_Range(Supp.hActiva.Cells[renHeadersIni, colIniDatos], 
 						Supp.hActiva.Cells[renHeadersIni, colIniDatos]) as Excel.Range;

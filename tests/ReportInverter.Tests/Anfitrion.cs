@@ -81,7 +81,7 @@ namespace ReportInverter.Tests
                 {
                     if (f.GetType().Name != "MessageBoxForm") continue;
                     textos.Add(Campo<string>(f, "msgbox_text"));
-                    var boton = respuesta == null ? null : Campo<Button[]>(f, "buttons").FirstOrDefault(b => b != null && b.DialogResult == respuesta);
+                    var boton = respuesta == null ? null : Campo<Button[]>(f, "buttons").FirstOrDefault(b => b != null && (b.DialogResult == respuesta || b.Text.Replace("&", "") == respuesta.ToString()));
                     if (boton != null) boton.PerformClick(); else f.Close();
                 }
             };
