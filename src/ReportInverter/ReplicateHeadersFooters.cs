@@ -196,7 +196,7 @@ namespace ReportInverter
             ((Excel.Worksheet)Supp.hActiva)
                 .Range[((Excel.Worksheet)Supp.hActiva).Cells[renIniDatos, _1erColDatos],
                         ((Excel.Worksheet)Supp.hActiva).Cells[renIniDatos, ColDatosFin]]
-                                                                        .Insert(Excel.XlInsertShiftDirection.xlShiftDown);
+                                                                        .EntireRow.Insert(Excel.XlInsertShiftDirection.xlShiftDown);
 
 
             // The inserted row pushed the header/footer row down by one. This holds because
@@ -818,12 +818,12 @@ namespace ReportInverter
                         if ((renFinDatos) < (renFinDatosOrig))
                             ((Excel.Worksheet)Supp.hActiva).Range[((Excel.Worksheet)Supp.hActiva).Cells[renIniDatos, (colFinDatos + 1)], ((Excel.Worksheet)Supp.hActiva).Cells[renIniDatos, (colFinDatos + cuentaUnosRenEncPie)]].EntireColumn.AutoFit();
 
+                    }
                         // Removes the reference row that copiaRango inserted above the data. The
                         // formatting comparisons are finished by this point.
                         if (ckbxFormato.Checked)
                             ((Excel.Worksheet)Supp.hActiva).Range[((Excel.Worksheet)Supp.hActiva).Cells[renIniDatos - 1, _1erColDatos], ((Excel.Worksheet)Supp.hActiva).Cells[renIniDatos - 1, colFinDatos]].EntireRow.Delete(Type.Missing);
                         #endregion
-                    }
                     if (usado_ckbxSuprEncSinDetalle && ckbxSuprEncSinDetalle.Checked)
                             MessageBox.Show(MsgsResources.MSG_ENC_HUERF_PROC, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     Supp.hActiva = null;
