@@ -90,10 +90,11 @@ namespace ReportInverter {
         /// </summary>
         internal static void validaAreaDatos(global::RefEditNet.RefEditNet rfen) {
             Excel.Range area = rfen.SelectRange as Excel.Range;
+            if (area == null || area.Areas.Count > 1) return;
             Excel.Range todas = ((Excel._Worksheet)hActiva).Cells;
             Excel.Range ultRen = todas.Find("*", Missing.Value, Missing.Value, Missing.Value, Excel.XlSearchOrder.xlByRows, Excel.XlSearchDirection.xlPrevious, false, Missing.Value);
             Excel.Range ultCol = todas.Find("*", Missing.Value, Missing.Value, Missing.Value, Excel.XlSearchOrder.xlByColumns, Excel.XlSearchDirection.xlPrevious, false, Missing.Value);
-            if (area == null || area.Areas.Count > 1 || ultRen == null) return;
+            if (ultRen == null) return;
             int renFin = Math.Min(area.Row + area.Rows.Count - 1, Math.Max(ultRen.Row, area.Row));
             int colFin = Math.Min(area.Column + area.Columns.Count - 1, Math.Max(ultCol.Column, area.Column));
             if (renFin < area.Row + area.Rows.Count - 1 || colFin < area.Column + area.Columns.Count - 1) {

@@ -295,19 +295,12 @@ namespace Microsoft.Office.Interop.Excel
         {
             int max = filas ? MaxRen : MaxCol;
             Func<int, int> nueva = p => p < desde ? p : (n < 0 && p < desde - n ? -1 : p + n);
-            var viejas = Celdas.ToList();
-            foreach (var kv in viejas)
+            var mueven = Todas().Where(kv => dentro(kv.Key) && (filas ? kv.Key.R1 : kv.Key.C1) >= desde).ToList();
+            foreach (var kv in mueven) Celdas.Remove(Clave(kv.Key.R1, kv.Key.C1));
+            foreach (var kv in mueven)
             {
-                int r = (int)(kv.Key >> 16), c = (int)(kv.Key & 0xFFFF);
-                if (!dentro(new Area(r, c, r, c)) || (filas ? r : c) < desde) continue;
-                Celdas.Remove(kv.Key);
-            }
-            foreach (var kv in viejas)
-            {
-                int r = (int)(kv.Key >> 16), c = (int)(kv.Key & 0xFFFF);
-                if (!dentro(new Area(r, c, r, c)) || (filas ? r : c) < desde) continue;
-                int p = nueva(filas ? r : c);
-                if (p >= 1 && p <= max) Celdas[filas ? Clave(p, c) : Clave(r, p)] = kv.Value;
+                int p = nueva(filas ? kv.Key.R1 : kv.Key.C1);
+                if (p >= 1 && p <= max) Celdas[filas ? Clave(p, kv.Key.C1) : Clave(kv.Key.R1, p)] = kv.Value;
             }
             Func<Area, Area?> ajustar = a =>
             {
@@ -440,7 +433,7 @@ namespace Microsoft.Office.Interop.Excel
         public object Color
         {
             get { int r = rango.Primera().Relleno; return (double)(r == SinRelleno ? 16777215 : r); }
-            internal set { foreach (var p in rango.Posiciones()) rango.Hoja.Obtener(p.R1, p.C1).Relleno = Convert.ToInt32(value); }
+            internal set { rango.Cada(c => c.Relleno = Convert.ToInt32(value)); }
         }
 
         public object ColorIndex
@@ -450,7 +443,7 @@ namespace Microsoft.Office.Interop.Excel
             {
                 if (Convert.ToInt32(value) != (int)Constants.xlNone) return;
                 // Only the cells the sheet holds can have a fill, so a whole column stays cheap.
-                foreach (var kv in rango.Hoja.Todas().Where(x => rango.Areas_.Any(a => a.Intersects(x.Key))).ToList())
+                foreach (var kv in rango.Guardadas().ToList())
                 {
                     kv.Value.Relleno = SinRelleno;
                     rango.Hoja.Poner(kv.Key.R1, kv.Key.C1, kv.Value);
@@ -463,13 +456,12 @@ namespace Microsoft.Office.Interop.Excel
     {
         readonly Range rango;
         internal Font(Range rango) { this.rango = rango; }
-        void Todas(Action<Cell> f) { foreach (var p in rango.Posiciones()) f(rango.Hoja.Obtener(p.R1, p.C1)); }
-        public object Bold { get { return rango.Primera().Negrita; } internal set { Todas(c => c.Negrita = (bool)value); } }
-        public object Italic { get { return rango.Primera().Cursiva; } internal set { Todas(c => c.Cursiva = (bool)value); } }
-        public object Underline { get { return rango.Primera().Subrayado; } internal set { Todas(c => c.Subrayado = Convert.ToInt32(value)); } }
-        public object Color { get { return (double)rango.Primera().ColorLetra; } internal set { Todas(c => c.ColorLetra = Convert.ToInt32(value)); } }
-        public object Size { get { return rango.Primera().Tamano; } internal set { Todas(c => c.Tamano = Convert.ToDouble(value)); } }
-        public object Name { get { return rango.Primera().Letra; } internal set { Todas(c => c.Letra = (string)value); } }
+        public object Bold { get { return rango.Primera().Negrita; } internal set { rango.Cada(c => c.Negrita = (bool)value); } }
+        public object Italic { get { return rango.Primera().Cursiva; } internal set { rango.Cada(c => c.Cursiva = (bool)value); } }
+        public object Underline { get { return rango.Primera().Subrayado; } internal set { rango.Cada(c => c.Subrayado = Convert.ToInt32(value)); } }
+        public object Color { get { return (double)rango.Primera().ColorLetra; } internal set { rango.Cada(c => c.ColorLetra = Convert.ToInt32(value)); } }
+        public object Size { get { return rango.Primera().Tamano; } internal set { rango.Cada(c => c.Tamano = Convert.ToDouble(value)); } }
+        public object Name { get { return rango.Primera().Letra; } internal set { rango.Cada(c => c.Letra = (string)value); } }
     }
 
     /// <summary>One or more rectangular areas of a sheet.</summary>
@@ -501,9 +493,26 @@ namespace Microsoft.Office.Interop.Excel
                         yield return new Area(r, c, r, c);
         }
 
+        /// <summary>The cells of the range that the sheet holds (the others are empty).</summary>
+        internal IEnumerable<KeyValuePair<Area, Cell>> Guardadas()
+        {
+            return Hoja.Todas().Where(kv => Areas_.Any(a => a.Intersects(kv.Key)));
+        }
+
         internal IEnumerable<KeyValuePair<Area, Cell>> CeldasConValor()
         {
-            return Hoja.Todas().Where(kv => kv.Value.Valor != null && Areas_.Any(a => a.Intersects(kv.Key)));
+            return Guardadas().Where(kv => kv.Value.Valor != null);
+        }
+
+        /// <summary>Changes every cell of the range.</summary>
+        internal void Cada(Action<Cell> cambio)
+        {
+            foreach (var p in Posiciones())
+            {
+                var c = Hoja.Obtener(p.R1, p.C1);
+                cambio(c);
+                Hoja.Poner(p.R1, p.C1, c);
+            }
         }
 
         [IndexerName("_Default")]
@@ -569,7 +578,7 @@ namespace Microsoft.Office.Interop.Excel
         public object NumberFormat
         {
             get { return Primera().Formato; }
-            set { foreach (var p in Posiciones()) { var c = Hoja.Obtener(p.R1, p.C1); c.Formato = Convert.ToString(value, EnUs); Hoja.Poner(p.R1, p.C1, c); } }
+            set { Cada(c => c.Formato = Convert.ToString(value, EnUs)); }
         }
 
         static bool EsFormatoFecha(string f)
@@ -686,7 +695,7 @@ namespace Microsoft.Office.Interop.Excel
             int veR = A.Rows % h == 0 ? A.Rows / h : 1, veC = A.Cols % w == 0 ? A.Cols / w : 1;
             // The host refuses to paste over part of a merged cell.
             var bloque = new Area(A.R1, A.C1, A.R1 + h * veR - 1, A.C1 + w * veC - 1);
-            if (Hoja.Combinadas.Any(m => m.Intersects(bloque) && !(bloque.Contains(m.R1, m.C1) && bloque.Contains(m.R2, m.C2)))) throw Direcciones.Error();
+            if (Hoja.Combinadas.Any(k => k.Intersects(bloque) && !(bloque.Contains(k.R1, k.C1) && bloque.Contains(k.R2, k.C2)))) throw Direcciones.Error();
             for (int i = 0; i < h * veR; i++)
                 for (int j = 0; j < w * veC; j++)
                 {
