@@ -246,6 +246,8 @@ namespace ReportInverter
                             // With RemoveEmptyEntries, "a,,b" gives 2 parts; with None it gives 3,
                             // and the empty part becomes an empty cell.
                             datosCelda = cTemp.Value2.ToString().Split(separadores, opSep);
+                            if (datosCelda.Length == 0)
+                                continue; //Solo delimitadores: el renglon queda en blanco
                             checaInsertCols(colDatos, datosCelda.Length, ref mayorNumCols, ref colAgr);
                         }
                         else if (cTemp.Value is DateTime) //Datos tipo fecha

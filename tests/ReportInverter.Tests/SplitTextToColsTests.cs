@@ -9,15 +9,15 @@ namespace ReportInverter.Tests
         [Fact]
         public void SegmentaLaColumnaEnColumnasNuevas()
         {
-            var hoja = Hoja("Id|Datos|Fin", "1|Ann,Lee,30|x", "2|Bob,,Jones|y", "3||z", "4|7|w", "5|=a,1.5|v");
+            var hoja = Hoja("Id|Datos|Fin", "1|Ann,Lee,30|x", "2|Bob,,Jones|y", "3||z", "4|7|w", "5|=a,1.5|v", "6|,,|u");
             var dialogo = new SplitTextToCols();
             dialogo.Show();
             Assert.Equal("Comma ( , )", Campo<CheckedListBox>(dialogo, "chlbSeparadores").Items[0].ToString());
-            Rango(dialogo, "rfenColSeg", "B2:B6");
+            Rango(dialogo, "rfenColSeg", "B2:B7");
             var mensajes = Aceptar(dialogo);
             Assert.Empty(mensajes);
             Assert.Equal(new[] { "Id|Datos||||Fin", "1|Ann,Lee,30|Ann|Lee|30|x", "2|Bob,,Jones|Bob|Jones||y",
-                "3|||||z", "4|7|7|||w", "5|=a,1.5|=a|1.5||v" }, Filas(hoja, "A1:F6"));
+                "3|||||z", "4|7|7|||w", "5|=a,1.5|=a|1.5||v", "6|,,||||u" }, Filas(hoja, "A1:F7"));
             Assert.False(dialogo.Visible);
         }
 
