@@ -396,6 +396,8 @@ namespace ReportInverter
                                                 resultado = new string[1];
                                                 resultado[0] = resColSeg.get_Offset(dPo, 0).Value.ToString();
                                             }  // almacenado en arr solo existen cadenas divididas (sin delimitador)
+                                            if (resultado.Length == 0) // solo delimitadores: un renglon, como celda vacia
+                                                resultado = new string[] { "" };
                                             numRes = resultado.Length;
                                             object[,] resultSegments = new object[numRes, 1];
                                             for (int l = 0; l < numRes; l++)

@@ -10,17 +10,17 @@ namespace ReportInverter.Tests
         [Fact]
         public void SegmentaEnRenglonesDeUnLibroNuevo()
         {
-            var hoja = Hoja("Id|Nombres|Ciudad", "1|Ann,Bob,Cy|Lima", "2||Quito", "3|Dee|Roma", "4|7|Oslo");
+            var hoja = Hoja("Id|Nombres|Ciudad", "1|Ann,Bob,Cy|Lima", "2||Quito", "3|Dee|Roma", "4|7|Oslo", "5|,,|Bern");
             var dialogo = new SplitTextToRows();
             dialogo.Show();
             Assert.Equal("Ampersand ( & )", Campo<CheckedListBox>(dialogo, "chlbSeparadores").Items[9].ToString());
-            Rango(dialogo, "rfenAreaDatos", "A1:C5");
+            Rango(dialogo, "rfenAreaDatos", "A1:C6");
             Rango(dialogo, "rfenColSeg", "B:B");
             Assert.Empty(Aceptar(dialogo));
             var nueva = (Excel.Worksheet)App.ActiveSheet;
             Assert.NotSame(hoja, nueva);
-            Assert.Equal(new[] { "Id|Nombres|Ciudad", "1|Ann|Lima", "1|Bob|Lima", "1|Cy|Lima", "2||Quito", "3|Dee|Roma", "4|7|Oslo", "||" },
-                Filas(nueva, "A1:C8"));
+            Assert.Equal(new[] { "Id|Nombres|Ciudad", "1|Ann|Lima", "1|Bob|Lima", "1|Cy|Lima", "2||Quito", "3|Dee|Roma", "4|7|Oslo", "5||Bern", "||" },
+                Filas(nueva, "A1:C9"));
             Assert.Equal("Ann,Bob,Cy", Filas(hoja, "B2:B2")[0]);
             Assert.False(dialogo.Visible);
         }
