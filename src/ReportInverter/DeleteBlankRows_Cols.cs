@@ -76,16 +76,11 @@ namespace ReportInverter
                 
                 sel = MyHostApp.Selection as Excel.Range;
                 
-                // A selection that is not a range gives null here. The spinner limits below are
-                // then left as the designer set them; the finally still restores the culture.
-                if (sel == null)
-                {
-                    return;
-                }
-
+                // A selection that is not a range gives null here; the spinner limits below are
+                // set all the same.
                 // A single cell is not written to the box; BtnClickBefore passes it to the picker
                 // instead.
-                if (sel.Columns.Count > 1 || sel.Rows.Count > 1)
+                if (sel != null && (sel.Columns.Count > 1 || sel.Rows.Count > 1))
                 {
                     rfenAreaDatos.Text = sel.get_Address(
                         Type.Missing, Type.Missing, Excel.XlReferenceStyle.xlA1, Type.Missing, Type.Missing);

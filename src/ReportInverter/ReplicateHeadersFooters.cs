@@ -246,11 +246,9 @@ namespace ReportInverter
                 Supp.turnOnMsgEval(lbEval, MsgsResources.MSG_EVAL_NO_LIMIT);
 
                 sel = MyHostApp.Selection as Excel.Range;
-                if (sel == null)
-                    return;
                 // Only a selection of more than one cell is taken as the data area. A single cell
                 // is passed on later as the starting cell for the selection buttons.
-                if (sel.Columns.Count > 1 || sel.Rows.Count > 1)
+                if (sel != null && (sel.Columns.Count > 1 || sel.Rows.Count > 1))
                     rfenAreaDatos.Text = sel.get_Address(Type.Missing, Type.Missing, Excel.XlReferenceStyle.xlA1, Type.Missing, Type.Missing);
                 
                 ocultarAvanzadas();

@@ -54,6 +54,12 @@ namespace ReportInverter.Tests
             return filas.ToArray();
         }
 
+        /// <summary>Leaves the sheet with no range selected, as when a picture is selected.</summary>
+        internal static void SinRango(Excel.Worksheet hoja)
+        {
+            hoja.GetType().GetField("Seleccion", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(hoja, null);
+        }
+
         internal static T Campo<T>(object objeto, string nombre)
         {
             return (T)objeto.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objeto);

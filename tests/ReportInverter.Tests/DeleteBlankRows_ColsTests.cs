@@ -47,6 +47,18 @@ namespace ReportInverter.Tests
         }
 
         [Fact]
+        public void SinRangoSeleccionadoLasRachasNoBajanDeUno()
+        {
+            var hoja = Hoja(Huecos);
+            SinRango(hoja);
+            var dialogo = Abrir("A1:C11");
+            Campo<CheckBox>(dialogo, "ckbxElimbloqsRens").Checked = true;
+            Campo<NumericUpDown>(dialogo, "nudDeRens").DownButton();
+            Assert.Empty(Aceptar(dialogo));
+            Assert.Equal(new[] { "H1|H2|H3", "a|1|x", "b|2|y", "c|3|z", "d|4|w", "||" }, Filas(hoja, "A1:C6"));
+        }
+
+        [Fact]
         public void BorraLasColumnasEnBlanco()
         {
             var hoja = Hoja("H1||H3||H5", "a||x||1", "b||y||2", "c||||3");

@@ -47,6 +47,18 @@ namespace ReportInverter.Tests
         }
 
         [Fact]
+        public void SinRangoSeleccionadoGuardaLosTextosYOcultaLasAvanzadas()
+        {
+            SinRango(Hoja("|Ann|10", "Total|North|"));
+            var dialogo = new ReplicateHeadersFooters();
+            dialogo.Show();
+            Assert.False(Campo<CheckBox>(dialogo, "ckbxFormato").Visible);
+            Campo<RadioButton>(dialogo, "rbFilasArriba").Checked = true;
+            Assert.Equal("The footer row", Campo<GroupBox>(dialogo, "gbxUbicEncab").Text);
+            dialogo.Close();
+        }
+
+        [Fact]
         public void ComparaFormatosSinMoverLoQueQuedaFuera()
         {
             // Column D lies outside the data: its cells keep to their rows (the user lets them be affected).
