@@ -295,8 +295,9 @@ namespace ReportInverter {
                 // nothing is deleted.
                 if (renFilaBusqP != resultBusquedaO.Row)
                     buscaEnAreaDatos(resultBusquedaO, ref renFilaBusqP, valorBusqueda);
-            } catch (Exception excepto) {
-                MessageBox.Show(excepto.Message, Supp.productName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            } catch (Exception) {
+                // The caller shows the error and skips deleting the block's own rows.
+                throw;
             }
         }
 

@@ -47,6 +47,16 @@ namespace ReportInverter.Tests
             if (copia) Assert.Equal(Ventas, Filas(hoja, "A1:C7"));
         }
 
+        [Fact]
+        public void UnErrorAlBuscarNoBorraNada()
+        {
+            // The block's first row is empty, so there is no value to find.
+            var filas = new[] { "Name|City|Qty", "||", "Ann|Lima|10", "Bob|Quito|20", "Ann|Lima|10" };
+            var hoja = Hoja(filas);
+            Assert.Single(Aceptar(Abrir("A1:C5", "A2:C3")));
+            Assert.Equal(filas, Filas(hoja, "A1:C5"));
+        }
+
         [Theory]
         [InlineData("D1:E3", "A2:C2", "MSG_AREA_DAT_VACIA")]
         [InlineData("A1:C2,A4:C5", "A2:C2", "MSG_RANGO_CONTINUO")]
