@@ -814,7 +814,7 @@ namespace ReportInverter
 
                         // Column widths are adjusted only when at least one row was removed.
                         if ((renFinDatos) < (renFinDatosOrig))
-                            ((Excel.Worksheet)Supp.hActiva).Range[((Excel.Worksheet)Supp.hActiva).Cells[renIniDatos, (colFinDatos + 1)], ((Excel.Worksheet)Supp.hActiva).Cells[renIniDatos, (colFinDatos + cuentaUnosRenEncPie)]].EntireColumn.AutoFit();
+                            ((Excel.Worksheet)Supp.hActiva).Range[((Excel.Worksheet)Supp.hActiva).Cells[renIniDatos, (colFinDatos + 1)], ((Excel.Worksheet)Supp.hActiva).Cells[renIniDatos, (colFinDatos + totUnosCelsRep)]].EntireColumn.AutoFit();
 
                     }
                         // Removes the reference row that copiaRango inserted above the data. The

@@ -365,7 +365,13 @@ namespace ReportInverter
                                     if (filaVacia(arrFilaActual)) // fila sin datos: solo se avanza a la siguiente
                                     {
                                         dPo++; // localiza la siguiente celda;
-
+                                        // las filas vacias tambien cuentan para la barra de avance
+                                        if ((dPo % (pbAvance.Step)) == 0)
+                                        {
+                                            Supp.refrescaAvance(pbAvance);
+                                            if (cancelar)
+                                                return;
+                                        }
                                     }
                                     else
                                     {

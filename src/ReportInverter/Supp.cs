@@ -92,8 +92,8 @@ namespace ReportInverter {
             Excel.Range area = rfen.SelectRange as Excel.Range;
             if (area == null || area.Areas.Count > 1) return;
             Excel.Range todas = ((Excel._Worksheet)hActiva).Cells;
-            Excel.Range ultRen = todas.Find("*", Missing.Value, Missing.Value, Missing.Value, Excel.XlSearchOrder.xlByRows, Excel.XlSearchDirection.xlPrevious, false, Missing.Value);
-            Excel.Range ultCol = todas.Find("*", Missing.Value, Missing.Value, Missing.Value, Excel.XlSearchOrder.xlByColumns, Excel.XlSearchDirection.xlPrevious, false, Missing.Value);
+            Excel.Range ultRen = todas.Find("*", Missing.Value, Excel.XlFindLookIn.xlValues, Missing.Value, Excel.XlSearchOrder.xlByRows, Excel.XlSearchDirection.xlPrevious, false, Missing.Value);
+            Excel.Range ultCol = todas.Find("*", Missing.Value, Excel.XlFindLookIn.xlValues, Missing.Value, Excel.XlSearchOrder.xlByColumns, Excel.XlSearchDirection.xlPrevious, false, Missing.Value);
             if (ultRen == null) return;
             int renFin = Math.Min(area.Row + area.Rows.Count - 1, Math.Max(ultRen.Row, area.Row));
             int colFin = Math.Min(area.Column + area.Columns.Count - 1, Math.Max(ultCol.Column, area.Column));
@@ -132,7 +132,7 @@ namespace ReportInverter {
 
         /// <summary>The last filled row in the columns of the range, or 0 when they are empty.</summary>
         internal static void ultimoRenglon(out int ultimoRen, Excel.Range rango) {
-            Excel.Range found = rango.EntireColumn.Find("*", Missing.Value, Missing.Value, Missing.Value, Excel.XlSearchOrder.xlByRows, Excel.XlSearchDirection.xlPrevious, false, Missing.Value);
+            Excel.Range found = rango.EntireColumn.Find("*", Missing.Value, Excel.XlFindLookIn.xlValues, Missing.Value, Excel.XlSearchOrder.xlByRows, Excel.XlSearchDirection.xlPrevious, false, Missing.Value);
             ultimoRen = found == null ? 0 : found.Row;
         }
     }

@@ -375,6 +375,12 @@ namespace ReportInverter
                         if (filaVacia(arrOrigenTmp))
                         {
                             i1++;
+                            // Empty rows count toward the progress step too.
+                            if ((i1 % pbAvance.Step) == 0)
+                            {
+                                Supp.refrescaAvance(pbAvance);
+                                if (cancelar) return;
+                            }
                             continue;
                         }
 

@@ -196,9 +196,9 @@ namespace btColumnsSel
                     return;
                 }
 
-                // Searching backward by rows wraps from the top, so the first match is the lowest
-                // filled cell in these columns.
-                found = fila.EntireColumn.Find("*", Missing.Value, Missing.Value, Missing.Value, Excel.XlSearchOrder.xlByRows, Excel.XlSearchDirection.xlPrevious, false, Missing.Value);
+                // Searching values backward by rows wraps from the top, so the first match is the
+                // lowest filled cell in these columns.
+                found = fila.EntireColumn.Find("*", Missing.Value, Excel.XlFindLookIn.xlValues, Missing.Value, Excel.XlSearchOrder.xlByRows, Excel.XlSearchDirection.xlPrevious, false, Missing.Value);
 
                 if (found != null)
                 {

@@ -222,7 +222,7 @@ namespace btDataRSel
                 return;
             }
 
-            found = targetRange.Find("*", Missing.Value, Missing.Value, Missing.Value, Excel.XlSearchOrder.xlByRows, Excel.XlSearchDirection.xlPrevious, false, Missing.Value);
+            found = targetRange.Find("*", Missing.Value, Excel.XlFindLookIn.xlValues, Missing.Value, Excel.XlSearchOrder.xlByRows, Excel.XlSearchDirection.xlPrevious, false, Missing.Value);
 
             if (found != null)
             {
@@ -230,7 +230,7 @@ namespace btDataRSel
             }
 
             found = null;
-            found = targetRange.Find("*", Missing.Value, Missing.Value, Missing.Value, Excel.XlSearchOrder.xlByColumns, Excel.XlSearchDirection.xlPrevious, false, Missing.Value);
+            found = targetRange.Find("*", Missing.Value, Excel.XlFindLookIn.xlValues, Missing.Value, Excel.XlSearchOrder.xlByColumns, Excel.XlSearchDirection.xlPrevious, false, Missing.Value);
             if (found != null)
             {
                 ultimaCol = found.Column;
