@@ -362,7 +362,7 @@ namespace ReportInverter
                                     // equals r - fInic. It is the row offset from the first data
                                     // row.
                                     arrFilaActual = iniciales.get_Offset(dPo, 0).Value as object[,];
-                                    if (filaVacia(arrFilaActual)) // fila sin datos: solo se avanza a la siguiente
+                                    if (filaVacia(arrFilaActual)) // fila sin datos: se avanza a la siguiente
                                     {
                                         dPo++; // localiza la siguiente celda;
                                         // las filas vacias tambien cuentan para la barra de avance
@@ -462,8 +462,8 @@ namespace ReportInverter
                                         {
                                             Supp.refrescaAvance(pbAvance);
                                             // btCancelar_Click sets cancelar back to true when it
-                                            // was false. This is the only point where the loop
-                                            // notices that request.
+                                            // was false. The loop notices that request only at
+                                            // these progress points.
                                             if (cancelar)
                                                 return;
                                         }
