@@ -888,9 +888,9 @@ namespace ReportInverter {
             if (!Supp.evaluacion()) {   //Interlock
                 return;
             }
-            FindD_ShiftCells Bp2d = new FindD_ShiftCells();
-            Bp2d.ShowDialog();
-            Bp2d.Dispose();
+            FindD_ShiftCells BuscaPParaDesplazarCeldas = new FindD_ShiftCells();
+            BuscaPParaDesplazarCeldas.ShowDialog();
+            BuscaPParaDesplazarCeldas.Dispose();
         }
 
         private void BuscaPtrInsRens_Click(object sender) {
@@ -1051,9 +1051,9 @@ namespace ReportInverter {
             if (!Supp.evaluacion()) {   //Interlock
                 return;
             }
-            FindD_ShiftCells Bp2d = new FindD_ShiftCells();
-            Bp2d.ShowDialog();
-            Bp2d.Dispose();
+            FindD_ShiftCells BuscaPParaDesplazarCeldas = new FindD_ShiftCells();
+            BuscaPParaDesplazarCeldas.ShowDialog();
+            BuscaPParaDesplazarCeldas.Dispose();
         }
 
         private void RbbtBuscarInsRens_OnClick(object sender, IRibbonControl control, bool pressed) {
