@@ -87,7 +87,7 @@ namespace ReportInverter
                 {
                     j = int.Parse(celda.Interior.Color.ToString());
                     // -4142 is treated as "no fill" and is written as 0.
-                    if (Convert.ToInt32(celda.Interior.ColorIndex) == -4142)
+                    if (Convert.ToInt32(celda.Interior.ColorIndex) == (int)Excel.Constants.xlNone)
                     {
                         j = 0;
                     }
