@@ -259,7 +259,7 @@ namespace ReportInverter
                             // iMinColDatos 2, column 5 lies 3 cells to the right.
                             iColOffsetAct = aiColsDatos[iC] - iMinColDatos;
 
-                            c2 = (Excel.Range)rUnaColConcatTmp.get_Offset(iCountRenData, iColOffsetAct);
+                            c2 = rUnaColConcatTmp.get_Offset(iCountRenData, iColOffsetAct);
 
                             if (c2.Value2 != null)
                             {
@@ -284,7 +284,7 @@ namespace ReportInverter
                         }
                         // The target is the column inserted after the last data column. With data
                         // columns 2 to 5 the offset is 4, giving column 6.
-                        c2 = (Excel.Range)rUnaColConcatTmp.get_Offset(iCountRenData, 
+                        c2 = rUnaColConcatTmp.get_Offset(iCountRenData, 
                             iMaxColDatos - iMinColDatos + 1);
                         if (sConcat.Length > 0)
                         {

@@ -89,7 +89,7 @@ namespace ReportInverter
                 btdrsSelDatos.InputCell = sel;
             else
                 if (rfenAreaDatos.ValidRange)
-                    btdrsSelDatos.InputCell = ((Excel.Worksheet)Supp.hActiva).Range[rfenAreaDatos.Text];
+                    btdrsSelDatos.InputCell = Supp.hActiva.Range[rfenAreaDatos.Text];
                 else
                     btdrsSelDatos.InputCell = null;
         }
@@ -219,7 +219,7 @@ namespace ReportInverter
                             // down. Below: they go in right after it. For example, 2 rows below
                             // row 5 become rows 6 and 7.
                             int renIns = rbFilasArriba.Checked ? ren : ren + 1;
-                            filasNuevas = ((Excel.Worksheet)Supp.hActiva).Range[((Excel.Worksheet)Supp.hActiva).Cells[renIns, _1erColDatos], ((Excel.Worksheet)Supp.hActiva).Cells[renIns + numRens - 1, _1erColDatos]];
+                            filasNuevas = Supp.hActiva.Range[Supp.hActiva.Cells[renIns, _1erColDatos], Supp.hActiva.Cells[renIns + numRens - 1, _1erColDatos]];
                             filasNuevas.EntireRow.Insert(Type.Missing);
                             encontradas++;
                         }

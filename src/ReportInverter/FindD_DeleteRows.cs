@@ -233,7 +233,7 @@ namespace ReportInverter {
                         Supp.hActiva = (MyHostApp.ActiveSheet as Excel.Worksheet);
                         ((Excel._Worksheet)Supp.hActiva).Activate();
                         celdasBusqueda = null;
-                        celdasBusqueda = (Excel.Range)((Excel._Worksheet)Supp.hActiva).get_Range(((Excel._Worksheet)Supp.hActiva).Cells[renIniBusq, colIniBusqT],((Excel._Worksheet)Supp.hActiva).Cells[renFinBusqT, colFinBusqT]);
+                        celdasBusqueda = ((Excel._Worksheet)Supp.hActiva).get_Range(((Excel._Worksheet)Supp.hActiva).Cells[renIniBusq, colIniBusqT],((Excel._Worksheet)Supp.hActiva).Cells[renFinBusqT, colFinBusqT]);
                         _1erCeldaFilaBusq = (Excel.Range)((Excel._Worksheet)Supp.hActiva).Cells[renFinBusqT, colIniBusq];
                         Application.DoEvents();
                     }
@@ -244,14 +244,14 @@ namespace ReportInverter {
 
                     // Find looks only in this column, over the data rows, in the column of the
                     // block's first non-empty cell.
-                    _1erColBusq = (Excel.Range)((Excel._Worksheet)Supp.hActiva).get_Range(((Excel._Worksheet)Supp.hActiva).Cells[renIniDatos, colIniBusq], ((Excel._Worksheet)Supp.hActiva).Cells[renFinDatos, colIniBusq]);
+                    _1erColBusq = ((Excel._Worksheet)Supp.hActiva).get_Range(((Excel._Worksheet)Supp.hActiva).Cells[renIniDatos, colIniBusq], ((Excel._Worksheet)Supp.hActiva).Cells[renFinDatos, colIniBusq]);
                     resultBusquedaO = _1erCeldaValor;
                     busquedaAdentro(resultBusquedaO, ref renIniBusq);
                     // renIniBusq has been updated by reference, so this deletes the block at its
                     // shifted position.
                     if (!ckbxConservPivote.Checked)
                         ((Excel._Worksheet)Supp.hActiva).get_Range(((Excel._Worksheet)Supp.hActiva).Cells[renIniBusq, colIniBusq], ((Excel._Worksheet)Supp.hActiva).Cells[renIniBusq + totRensBusq - 1, colIniBusq]).EntireRow.Delete(Missing.Value);
-                    celdaDestino = (Excel.Range)((Excel._Worksheet)Supp.hActiva).get_Range(((Excel._Worksheet)Supp.hActiva).Cells[renIniDatos, colIniDatosExt], ((Excel._Worksheet)Supp.hActiva).Cells[renIniDatos, colIniDatosExt]);
+                    celdaDestino = ((Excel._Worksheet)Supp.hActiva).get_Range(((Excel._Worksheet)Supp.hActiva).Cells[renIniDatos, colIniDatosExt], ((Excel._Worksheet)Supp.hActiva).Cells[renIniDatos, colIniDatosExt]);
 
                     Supp.hActiva = null;
                 } catch (Exception excepcion) {
@@ -330,13 +330,13 @@ namespace ReportInverter {
                     renFilaDatosL = resultBusqueda.Row;
                 }
                 renFIndex = renFilaDatosL + totRensBusq - 1;
-                renCeldasRenBorrar = (Excel.Range)resultBusqueda;
+                renCeldasRenBorrar = resultBusqueda;
                 if (seEncontroL) { // extendiendo rango de celdas a borrar
                     // After a match, the next search starts from the last row of the matched
                     // block. Rows inside a block about to be deleted are not reported as new hits.
                     celdaBusquedaP = resultBusqueda.get_Offset(totRensBusq - 1, 0);
                 } else
-                    celdaBusquedaP = (Excel.Range)resultBusqueda;
+                    celdaBusquedaP = resultBusqueda;
 
                 resultBusqueda = _1erColBusq.Find(valorBusqueda,
                     celdaBusquedaP, Excel.XlFindLookIn.xlValues, Excel.XlLookAt.xlWhole,
@@ -415,7 +415,7 @@ namespace ReportInverter {
 				if (fDatosL > renFinDatos) return false;
 				for (int c = colIniIncluye; c <= celdasBusqueda.Columns.Count; c++) {
 					celdaBusqueda = (Excel.Range)celdasBusqueda.get_Item(r, c);
-					celdaDatosL = (Excel.Range)((Excel._Worksheet)Supp.hActiva).get_Range(((Excel._Worksheet)Supp.hActiva).Cells[fDatosL, celdaBusqueda.Column], ((Excel._Worksheet)Supp.hActiva).Cells[fDatosL, celdaBusqueda.Column]);
+					celdaDatosL = ((Excel._Worksheet)Supp.hActiva).get_Range(((Excel._Worksheet)Supp.hActiva).Cells[fDatosL, celdaBusqueda.Column], ((Excel._Worksheet)Supp.hActiva).Cells[fDatosL, celdaBusqueda.Column]);
 					if (celdaBusqueda.Value2 == null) vB = System.String.Empty; else vB = celdaBusqueda.Value2.ToString();
 					if (celdaDatosL.Value2 == null) vD = System.String.Empty; else vD = celdaDatosL.Value2.ToString();
 					if (string.Compare(vD, vB, !ckbxCaseSensitive.Checked) != 0)

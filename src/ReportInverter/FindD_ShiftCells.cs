@@ -72,7 +72,7 @@ namespace ReportInverter
         /// </summary>
         public static BitArray damebitsFila(int ren, int colIni, int colFin)
         {
-            Excel.Range fila = ((Excel.Worksheet)Supp.hActiva).Range[((Excel.Worksheet)Supp.hActiva).Cells[ren, colIni], ((Excel.Worksheet)Supp.hActiva).Cells[ren, colFin]];
+            Excel.Range fila = Supp.hActiva.Range[Supp.hActiva.Cells[ren, colIni], Supp.hActiva.Cells[ren, colFin]];
             BitArray bits = new BitArray(colFin - colIni + 1, false);
 
             for (int i = 1; i <= bits.Length; i++)
@@ -104,7 +104,7 @@ namespace ReportInverter
         /// </summary>
         public static void desplazaCeldas(int ren, int colIni, int colFin, int desplaz)
         {
-            Excel.Worksheet hoja = (Excel.Worksheet)Supp.hActiva;
+            Excel.Worksheet hoja = Supp.hActiva;
             Excel.Range origen = hoja.Range[hoja.Cells[ren, colIni], hoja.Cells[ren, colFin]];
 
             origen.Copy(hoja.Cells[ren, colIni + desplaz]);
@@ -149,7 +149,7 @@ namespace ReportInverter
                 btdrsSelDatos.InputCell = sel;
             else
                 if (rfenAreaDatos.ValidRange)
-                    btdrsSelDatos.InputCell = ((Excel.Worksheet)Supp.hActiva).Range[rfenAreaDatos.Text];
+                    btdrsSelDatos.InputCell = Supp.hActiva.Range[rfenAreaDatos.Text];
                 else
                     btdrsSelDatos.InputCell = null;
         }

@@ -84,7 +84,7 @@ namespace ReportInverter
 			if(rfenAreaDatos.Text.Length == 0 && sel != null && sel.Columns.Count==1 && sel.Rows.Count==1)
 				btdrsSelDatos.InputCell = sel;
 			else if(rfenAreaDatos.ValidRange)
-				btdrsSelDatos.InputCell = Supp.hActiva.get_Range(rfenAreaDatos.Text, Missing.Value) as Excel.Range;	
+				btdrsSelDatos.InputCell = Supp.hActiva.get_Range(rfenAreaDatos.Text, Missing.Value);	
 			else
 				btdrsSelDatos.InputCell = null;
 		}
@@ -256,14 +256,14 @@ namespace ReportInverter
 						colsInsOcup[i] = false;
 					}
 					oCols = Supp.hActiva.get_Range(Supp.hActiva.Cells[renHeadersIni, colFinDatos+1],
-						Supp.hActiva.Cells[renHeadersIni,colFinDatos+totBitsSel]) as Excel.Range;
+						Supp.hActiva.Cells[renHeadersIni,colFinDatos+totBitsSel]);
 					oCols.EntireColumn.Insert(Missing.Value);
 					
 					int r = renHeaderFinOr;
 					for(; termine == false && r <= renHeaderIniOr; r++)
 					{	//Ciclo por la coords. y datos en el rango del área datos
 						filaActual = Supp.hActiva.get_Range(Supp.hActiva.Cells[-r, colIniDatos], 
-							Supp.hActiva.Cells[-r,colFinDatos]) as Excel.Range;
+							Supp.hActiva.Cells[-r,colFinDatos]);
 						// The first pass stops at the first field row from the bottom, deleting
 						// empty rows on the way; other rows below it are left untouched.
 						termine = filaEsHuerfana(ref primFilaOk, ref valorBinarioIni, filaAntOffsetCOffset, ref renFiniPriGrupo, 
@@ -294,7 +294,7 @@ namespace ReportInverter
 						for(int ren = r+1; ren <= renHeaderIniOr; ren++)
 						{
 							filaActual = Supp.hActiva.get_Range(Supp.hActiva.Cells[-ren, colIniDatos], 
-								Supp.hActiva.Cells[-ren, colFinDatos]) as Excel.Range;
+								Supp.hActiva.Cells[-ren, colFinDatos]);
 							if(!filaEsHuerfana(ref primFilaOk, ref valorBinarioIni, filaAntOffsetCOffset, ref renFiniPriGrupo, 
 								ref renHIni, ref renHFin, colsSelOrdCruda, ref esHuerfana))
 							{
@@ -338,7 +338,7 @@ namespace ReportInverter
 							Supp.hActiva.Cells[renHeadersIni, colFinDatos+totBitsSel]).EntireColumn.Delete(Missing.Value);
 
 					rFilaColFirst = Supp.hActiva.get_Range(Supp.hActiva.Cells[renHeadersIni, colIniDatos], 
-						Supp.hActiva.Cells[renHeadersIni, colIniDatos]) as Excel.Range;
+						Supp.hActiva.Cells[renHeadersIni, colIniDatos]);
 
 					//Mostrar mensaje
 					if(filasSinCampos || camposDiscont)
@@ -509,9 +509,9 @@ namespace ReportInverter
 						}
 						//Insertar en la celda la huérfana en la columna derecha, debajo del encabezado
 						regHuerfana = Supp.hActiva.get_Range(Supp.hActiva.Cells[r, bitsRegImpCond[j]], 
-							Supp.hActiva.Cells[r, bitsRegImpCond[j]]) as Excel.Range;
+							Supp.hActiva.Cells[r, bitsRegImpCond[j]]);
 						celdaEncab = Supp.hActiva.get_Range(Supp.hActiva.Cells[renIns,colsInsActPos[j]],
-							Supp.hActiva.Cells[renIns,colsInsActPos[j]]) as Excel.Range;
+							Supp.hActiva.Cells[renIns,colsInsActPos[j]]);
 						// Strings are written as values; anything else goes through Range.Copy so
 						// formats come along.
 						if(regHuerfana.Value2 is string)
@@ -550,18 +550,18 @@ namespace ReportInverter
 					{
 						//Columna sin registros debajo del encabezado
 						celdaVacia = Supp.hActiva.get_Range(Supp.hActiva.Cells[renIniDatos, colsInsPos[indBitsSel]+totColsInsOcup],
-							Supp.hActiva.Cells[renIniDatos, colsInsPos[indBitsSel] + totColsInsOcup]) as Excel.Range;
+							Supp.hActiva.Cells[renIniDatos, colsInsPos[indBitsSel] + totColsInsOcup]);
 						celdaVacia.EntireColumn.Delete(Missing.Value);
 					}
 					else
 					{
 						Excel.Range celdaInsertada = Supp.hActiva.get_Range(Supp.hActiva.Cells[renIniDatos, colIniDatos + i],
-							Supp.hActiva.Cells[renIniDatos, colIniDatos + i + colsInsNum[indBitsSel] - 1]) as Excel.Range;
+							Supp.hActiva.Cells[renIniDatos, colIniDatos + i + colsInsNum[indBitsSel] - 1]);
 						celdaInsertada.EntireColumn.get_Offset(0,1).Insert(Excel.XlInsertShiftDirection.xlShiftToRight);
 						celdaAReubicar = Supp.hActiva.get_Range(Supp.hActiva.Cells[renIniDatos, colsInsPos[indBitsSel] + colsInsNum[indBitsSel] + totColsInsOcup],
-							Supp.hActiva.Cells[renFinDatos, colsInsPos[indBitsSel] + colsInsNum[indBitsSel]*2 -1 + totColsInsOcup]) as Excel.Range;
+							Supp.hActiva.Cells[renFinDatos, colsInsPos[indBitsSel] + colsInsNum[indBitsSel]*2 -1 + totColsInsOcup]);
 						celdaReubicada = Supp.hActiva.get_Range(Supp.hActiva.Cells[renIniDatos, colIniDatos + i + 1],
-							Supp.hActiva.Cells[renFinDatos, colIniDatos + i + colsInsNum[indBitsSel]]) as Excel.Range;
+							Supp.hActiva.Cells[renFinDatos, colIniDatos + i + colsInsNum[indBitsSel]]);
 						celdaAReubicar.Copy(celdaReubicada);
 						MyHostApp.CutCopyMode = 0;
 						celdaReubicada.EntireColumn.AutoFit();
@@ -623,7 +623,7 @@ namespace ReportInverter
 				{
 					encabActual = Supp.hActiva.get_Range(
 						Supp.hActiva.Cells[encab.Row,encab.Areas[a].Column + c -1], 
-						Supp.hActiva.Cells[encab.Row,encab.Areas[a].Column + c -1]) as Excel.Range;
+						Supp.hActiva.Cells[encab.Row,encab.Areas[a].Column + c -1]);
 					// Index is relative to the data area; it stays in range because
 					// btAceptar_Click rejects header columns outside it.
 					bitsSelOrdBA[encabActual.Column - colIniDatos] = true;

@@ -319,7 +319,7 @@ namespace ReportInverter
                     {
                         // offsetFila always equals filaCC - renIni. Example: with renIni 5 and
                         // filaCC 8, the offset is 3, which is sheet row 8.
-                        renglonDatos = renglonTodos.get_Offset(offsetFila, 0) as Excel.Range;
+                        renglonDatos = renglonTodos.get_Offset(offsetFila, 0);
                         rangoPaste = renglonDatos.get_Item(1, colDetalle) as Excel.Range;
                         // colRep is an absolute sheet column, not an offset within the row, so the
                         // group cell is skipped by its column number.

@@ -193,19 +193,19 @@ namespace ReportInverter
         {
             Excel.Range encabTmp = encabTmpO as Excel.Range;
             int renTmp = encabTmp.Row, anchoRep = ColDatosFin - _1erColDatos + 1;
-            ((Excel.Worksheet)Supp.hActiva)
-                .Range[((Excel.Worksheet)Supp.hActiva).Cells[renIniDatos, _1erColDatos],
-                        ((Excel.Worksheet)Supp.hActiva).Cells[renIniDatos, ColDatosFin]]
+            Supp.hActiva
+                .Range[Supp.hActiva.Cells[renIniDatos, _1erColDatos],
+                        Supp.hActiva.Cells[renIniDatos, ColDatosFin]]
                                                                         .EntireRow.Insert(Excel.XlInsertShiftDirection.xlShiftDown);
 
 
             // The inserted row pushed the header/footer row down by one. This holds because
             // validation keeps that row inside the data area, at or below renIniDatos.
-            encabTmp = ((Excel.Worksheet)Supp.hActiva).Range[((Excel.Worksheet)Supp.hActiva).Cells[(renTmp + 1), _1erColDatos],
-                ((Excel.Worksheet)Supp.hActiva).Cells[(renTmp + 1), ColDatosFin]];
+            encabTmp = Supp.hActiva.Range[Supp.hActiva.Cells[(renTmp + 1), _1erColDatos],
+                Supp.hActiva.Cells[(renTmp + 1), ColDatosFin]];
 
-            Excel.Range nuevoEncab = ((Excel.Worksheet)Supp.hActiva).Range[((Excel.Worksheet)Supp.hActiva).Cells[renIniDatos, _1erColDatos],
-                    ((Excel.Worksheet)Supp.hActiva).Cells[renIniDatos, ColDatosFin]];
+            Excel.Range nuevoEncab = Supp.hActiva.Range[Supp.hActiva.Cells[renIniDatos, _1erColDatos],
+                    Supp.hActiva.Cells[renIniDatos, ColDatosFin]];
 
             encabTmp.Copy(nuevoEncab);
 
@@ -275,7 +275,7 @@ namespace ReportInverter
                 columns = rfenRenEncPie.SelectRange as Excel.Range;
                 int ren = columns.Row;
                 
-                columns = ((Excel.Worksheet)Supp.hActiva).Range[((Excel.Worksheet)Supp.hActiva).Cells[ren, inCol], ((Excel.Worksheet)Supp.hActiva).Cells[ren, finCol]];
+                columns = Supp.hActiva.Range[Supp.hActiva.Cells[ren, inCol], Supp.hActiva.Cells[ren, finCol]];
                 rfenColsEncab.Text = columns.get_Address(Type.Missing, Type.Missing, Excel.XlReferenceStyle.xlA1, Type.Missing, Type.Missing);
 
                 columns = null;
@@ -400,7 +400,7 @@ namespace ReportInverter
                     btdrsSelDatos.InputCell = sel;
             else
                 if (rfenAreaDatos.ValidRange)
-                    btdrsSelDatos.InputCell = ((Excel.Worksheet)Supp.hActiva).Range[rfenAreaDatos.Text];
+                    btdrsSelDatos.InputCell = Supp.hActiva.Range[rfenAreaDatos.Text];
                 else
                     btdrsSelDatos.InputCell = null;
         }
@@ -430,7 +430,7 @@ namespace ReportInverter
                 btcsRepEnc.InputRow = sel;
             else
                 if (rfenAreaDatos.ValidRange)
-                    btcsRepEnc.InputRow = ((Excel.Worksheet)Supp.hActiva).Range[rfenAreaDatos.Text];
+                    btcsRepEnc.InputRow = Supp.hActiva.Range[rfenAreaDatos.Text];
                 else
                     btcsRepEnc.InputRow = null;
         }
@@ -593,7 +593,7 @@ namespace ReportInverter
                     inhabilitaControles();
                     Supp.activaAvance2(pbAvance, btCancelar, rangoDatosSel.Rows.Count, ref cancelar);
 
-                    Excel.Range columna = encabezado as Excel.Range;
+                    Excel.Range columna = encabezado;
                     if (ckbxLibroNuevo.Checked)
                     {
                         #region copiaALibroNuevo
@@ -601,20 +601,20 @@ namespace ReportInverter
                         // the source sheet.
                         int copiaEncabRen = columna.Row, copiaEncabRenFin = copiaEncabRen + columna.Rows.Count - 1;
                         int copiaEncab_1erCol = columna.Column, copiaEncabColFin = copiaEncab_1erCol + columna.Columns.Count - 1;
-                        ((Excel.Worksheet)Supp.hActiva).Copy(Type.Missing, Type.Missing);
+                        Supp.hActiva.Copy(Type.Missing, Type.Missing);
                         Supp.hActiva = MyHostApp.ActiveSheet as Excel.Worksheet;
-                        ((Excel.Worksheet)Supp.hActiva).Activate();
+                        Supp.hActiva.Activate();
                         rangoDatosSel = null;
                         encabezado = null;
-                        rangoDatosSel = ((Excel.Worksheet)Supp.hActiva).Range[((Excel.Worksheet)Supp.hActiva).Cells[renIniDatos, _1erColDatos], ((Excel.Worksheet)Supp.hActiva).Cells[renFinDatos, colFinDatos]];
-                        encabezado = ((Excel.Worksheet)Supp.hActiva).Range[((Excel.Worksheet)Supp.hActiva).Cells[copiaEncabRen, copiaEncab_1erCol], ((Excel.Worksheet)Supp.hActiva).Cells[copiaEncabRenFin, copiaEncabColFin]];
+                        rangoDatosSel = Supp.hActiva.Range[Supp.hActiva.Cells[renIniDatos, _1erColDatos], Supp.hActiva.Cells[renFinDatos, colFinDatos]];
+                        encabezado = Supp.hActiva.Range[Supp.hActiva.Cells[copiaEncabRen, copiaEncab_1erCol], Supp.hActiva.Cells[copiaEncabRenFin, copiaEncabColFin]];
                         System.Windows.Forms.Application.DoEvents();
                         #endregion
                     }
 
                     // The header/footer input selects an entire row. Here it is cut to the data
                     // columns so its bits line up with each data row.
-                    filaEncPie = ((Excel.Worksheet)Supp.hActiva).Range[((Excel.Worksheet)Supp.hActiva).Cells[encabRen, _1erColDatos], ((Excel.Worksheet)Supp.hActiva).Cells[encabRen, colFinDatos]];
+                    filaEncPie = Supp.hActiva.Range[Supp.hActiva.Cells[encabRen, _1erColDatos], Supp.hActiva.Cells[encabRen, colFinDatos]];
                     MyHostApp.ScreenUpdating = false;
 
                     #region calculaValoresIniciales
@@ -696,7 +696,7 @@ namespace ReportInverter
                     bool salir = false;
                     for (ren = encabRenIni; !salir && ren <= encabRenFin; ren++)
                     {
-                        filaActual = ((Excel.Worksheet)Supp.hActiva).Range[((Excel.Worksheet)Supp.hActiva).Cells[ren * signo, _1erColDatos], ((Excel.Worksheet)Supp.hActiva).Cells[ren * signo, colFinDatos]];
+                        filaActual = Supp.hActiva.Range[Supp.hActiva.Cells[ren * signo, _1erColDatos], Supp.hActiva.Cells[ren * signo, colFinDatos]];
                         
                         salir = filaEsEncabezado(filaActual, ref _1erMatch, cuentaUnosRenEncPie, encabTmp, ref filaVacia, ckbxFormato.Checked, indices);
                         if (filaVacia)
@@ -735,7 +735,7 @@ namespace ReportInverter
                     // Otherwise no row has anything to label.
                     if (ren < encabRenFin)
                     {
-                        nuevoEncab = ((Excel.Worksheet)Supp.hActiva).Range[((Excel.Worksheet)Supp.hActiva).Cells[renIniDatos, (colFinDatos + 1)], ((Excel.Worksheet)Supp.hActiva).Cells[renIniDatos, (colFinDatos + totUnosCelsRep)]];
+                        nuevoEncab = Supp.hActiva.Range[Supp.hActiva.Cells[renIniDatos, (colFinDatos + 1)], Supp.hActiva.Cells[renIniDatos, (colFinDatos + totUnosCelsRep)]];
                         nuevoEncab.EntireColumn.Insert(Excel.XlInsertShiftDirection.xlShiftToRight);
 
                         tmpL2I = filaActual;
@@ -745,7 +745,7 @@ namespace ReportInverter
                         #region etiquetaFilaEInsFilaEnc
                         for (int j = ren + 1; j <= encabRenFin; j++)
                         {
-                            filaActual = ((Excel.Worksheet)Supp.hActiva).Range[((Excel.Worksheet)Supp.hActiva).Cells[j * signo, _1erColDatos], ((Excel.Worksheet)Supp.hActiva).Cells[j * signo, colFinDatos]];
+                            filaActual = Supp.hActiva.Range[Supp.hActiva.Cells[j * signo, _1erColDatos], Supp.hActiva.Cells[j * signo, colFinDatos]];
 
                             bool esEncabezado = filaEsEncabezado(filaActual, ref _1erMatch, cuentaUnosRenEncPie, encabTmp, ref filaVacia, ckbxFormato.Checked, indices);
 
@@ -814,13 +814,13 @@ namespace ReportInverter
 
                         // Column widths are adjusted only when at least one row was removed.
                         if ((renFinDatos) < (renFinDatosOrig))
-                            ((Excel.Worksheet)Supp.hActiva).Range[((Excel.Worksheet)Supp.hActiva).Cells[renIniDatos, (colFinDatos + 1)], ((Excel.Worksheet)Supp.hActiva).Cells[renIniDatos, (colFinDatos + totUnosCelsRep)]].EntireColumn.AutoFit();
+                            Supp.hActiva.Range[Supp.hActiva.Cells[renIniDatos, (colFinDatos + 1)], Supp.hActiva.Cells[renIniDatos, (colFinDatos + totUnosCelsRep)]].EntireColumn.AutoFit();
 
                     }
                         // Removes the reference row that copiaRango inserted above the data. The
                         // formatting comparisons are finished by this point.
                         if (ckbxFormato.Checked)
-                            ((Excel.Worksheet)Supp.hActiva).Range[((Excel.Worksheet)Supp.hActiva).Cells[renIniDatos - 1, _1erColDatos], ((Excel.Worksheet)Supp.hActiva).Cells[renIniDatos - 1, colFinDatos]].EntireRow.Delete(Type.Missing);
+                            Supp.hActiva.Range[Supp.hActiva.Cells[renIniDatos - 1, _1erColDatos], Supp.hActiva.Cells[renIniDatos - 1, colFinDatos]].EntireRow.Delete(Type.Missing);
                         #endregion
                     if (usado_ckbxSuprEncSinDetalle && ckbxSuprEncSinDetalle.Checked)
                             MessageBox.Show(MsgsResources.MSG_ENC_HUERF_PROC, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -895,7 +895,7 @@ namespace ReportInverter
                 // Only cells that are non-empty in the reference are checked. Each one is compared
                 // with the cell in the same column of the current row.
                 _1erCol = cellP.Column;
-                onlyCell = ((Excel.Worksheet)Supp.hActiva).Range[((Excel.Worksheet)Supp.hActiva).Cells[renActual, _1erCol], ((Excel.Worksheet)Supp.hActiva).Cells[renActual, _1erCol]];
+                onlyCell = Supp.hActiva.Range[Supp.hActiva.Cells[renActual, _1erCol], Supp.hActiva.Cells[renActual, _1erCol]];
                 if (cellP.Value2 != null)
                 {
                     if (!comparaFormato2(onlyCell, cellP, arrIndices))

@@ -256,7 +256,7 @@ namespace ReportInverter
                             // used in the test above. The text is formatted under the en-US
                             // culture set for this handler, so with '/' chosen it splits into
                             // month, day and year. Dates ignore the consecutive-delimiter option.
-                            datosCelda = (((DateTime)DateTime.FromOADate((double)cTemp.Value2)).ToShortDateString()).Split(separadores);
+                            datosCelda = DateTime.FromOADate((double)cTemp.Value2).ToShortDateString().Split(separadores);
                             checaInsertCols(colDatos, datosCelda.Length, ref mayorNumCols, ref colAgr);
                             if (datosCelda.Length > 1)
                             {

@@ -71,7 +71,7 @@ namespace ReportInverter {
 		if (rfenAreaDatos.Text.Length == 0 && sel != null && sel.Columns.Count == 1 && sel.Rows.Count == 1) {
 			btdrsSelDatos.InputCell						= sel;
 		} else if (rfenAreaDatos.ValidRange) {
-			btdrsSelDatos.InputCell						= (Supp.hActiva as Excel.Worksheet).get_Range(rfenAreaDatos.Text, System.Reflection.Missing.Value);
+			btdrsSelDatos.InputCell						= Supp.hActiva.get_Range(rfenAreaDatos.Text, System.Reflection.Missing.Value);
 		} else {
 			btdrsSelDatos.InputCell						= null;
 		}
@@ -156,7 +156,7 @@ namespace ReportInverter {
 				for (int fila = rMin; fila <= rMax; fila++) {
 					// The range is built one row at a time, so get_Item(1, i) addresses column i
 					// within that row.
-					rgR									= (Supp.hActiva as Excel.Worksheet).get_Range((Supp.hActiva as Excel.Worksheet).Cells[fila, cMin], (Supp.hActiva as Excel.Worksheet).Cells[fila, cMax]);
+					rgR									= Supp.hActiva.get_Range(Supp.hActiva.Cells[fila, cMin], Supp.hActiva.Cells[fila, cMax]);
 					for (int i = 1; i <= tamArray; i++) {
 						rgC								= rgR.get_Item(1, i) as Excel.Range;
 						// Only text values are touched; empty, numeric and boolean cells are

@@ -152,7 +152,7 @@ namespace btDataRSel
                 hojaActual = selRange.Worksheet;
 
                 //look for last row and column to make an area that includes all the rows and all the columns:
-                ultimaCelda(out ultimoRen, out ultimaCol, (Excel.Range)((Excel._Worksheet)hojaActual).Cells);
+                ultimaCelda(out ultimoRen, out ultimaCol, ((Excel._Worksheet)hojaActual).Cells);
                 if (ultimoRen == 0)
                 {
                     MessageBox.Show(MsgsResources.MSG_HOJA_VACIA, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -170,7 +170,7 @@ namespace btDataRSel
                     // size and the resize throws into the catch.
                     if (DataRange.get_Resize(1, 1).get_Offset(ultimoRen - renActObj, ultimaCol - colActObj).Value2 == null && DataRange.get_Resize(1, 1).get_Offset(ultimoRen - renActObj, ultimaCol - colActObj).MergeArea.Cells.Count <= 1)
                     {
-                        ultimaCelda(out ultimoRen, out ultimaCol, (Excel.Range)DataRange);
+                        ultimaCelda(out ultimoRen, out ultimaCol, DataRange);
                         this._DataRange = DataRange.get_Resize(ultimoRen - renActObj + 1, ultimaCol - colActObj + 1);
                     }
                     else
