@@ -433,7 +433,6 @@ namespace RefEditNet
         private void buffRefEditNet_TextChanged(object sender, EventArgs e)
         {
             Excel.Range RngCompleto;
-            Excel.Range MiRango = null;
 
             ctxRefEditNet.Text = buffRefEditNet.Text;
 
@@ -450,8 +449,7 @@ namespace RefEditNet
                     // catch marks it invalid.
                     RngCompleto = ((Excel._Worksheet)hojaActual).get_Range(buffRefEditNet.Text, Missing.Value);
                     _rangoValido = true;
-                    MiRango = ((Excel._Worksheet)hojaActual).get_Range(buffRefEditNet.Text, Missing.Value);
-                    _rangoSelec = MiRango;
+                    _rangoSelec = ((Excel._Worksheet)hojaActual).get_Range(buffRefEditNet.Text, Missing.Value);
                     
                     // With several areas, Excel's Columns and Rows return counts for the first
                     // area only. So RangeCols, RangeRows and RangeLastRow describe that area. For

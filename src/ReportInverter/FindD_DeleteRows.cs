@@ -240,13 +240,10 @@ namespace ReportInverter {
                     // The finally block always sets this back to true.
                     MyHostApp.ScreenUpdating = false;
 
-                    object resultBusquedaO = null;
-
                     // Find looks only in this column, over the data rows, in the column of the
                     // block's first non-empty cell.
                     _1erColBusq = ((Excel._Worksheet)Supp.hActiva).get_Range(((Excel._Worksheet)Supp.hActiva).Cells[renIniDatos, colIniBusq], ((Excel._Worksheet)Supp.hActiva).Cells[renFinDatos, colIniBusq]);
-                    resultBusquedaO = _1erCeldaValor;
-                    busquedaAdentro(resultBusquedaO, ref renIniBusq);
+                    busquedaAdentro(_1erCeldaValor, ref renIniBusq);
                     // renIniBusq has been updated by reference, so this deletes the block at its
                     // shifted position.
                     if (!ckbxConservPivote.Checked)

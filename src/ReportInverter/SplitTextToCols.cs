@@ -217,8 +217,6 @@ namespace ReportInverter
 
                     MyHostApp.ScreenUpdating = false;
                     int colDatos = celdaProc.Column;
-                    int rowIni = celdaProc.Row;
-                    int numRows = celdaProc.Rows.Count;
                     string[] datosCelda;
                     //Insertamos una columna junto a la que se esta dividiendo.
                     celdaProc.get_Offset(0, 1).EntireColumn.Insert();

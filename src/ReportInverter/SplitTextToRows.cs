@@ -537,12 +537,11 @@ namespace ReportInverter
         /// </summary>
         private bool filaVacia(object[,] arrFilaActual)
         {  // itera a través de cada elemento del array -fila- hasta encontrar una celda con datos
-            object[,] checkCeldas = arrFilaActual;
-            int valorBajaRenglon = checkCeldas.GetUpperBound(0);
-            int valorAltaColumna = checkCeldas.GetUpperBound(1);
-            for (int i = checkCeldas.GetLowerBound(0); i <= valorBajaRenglon; i++)
-                for (int j = checkCeldas.GetLowerBound(1); j <= valorAltaColumna; j++)
-                    if (checkCeldas[i, j] != null) // devuelve falso en cuanto encuentra una celda con datos, solo necesitaba saber si existía uno
+            int valorBajaRenglon = arrFilaActual.GetUpperBound(0);
+            int valorAltaColumna = arrFilaActual.GetUpperBound(1);
+            for (int i = arrFilaActual.GetLowerBound(0); i <= valorBajaRenglon; i++)
+                for (int j = arrFilaActual.GetLowerBound(1); j <= valorAltaColumna; j++)
+                    if (arrFilaActual[i, j] != null) // devuelve falso en cuanto encuentra una celda con datos, solo necesitaba saber si existía uno
                         return false;
             return true;
         }

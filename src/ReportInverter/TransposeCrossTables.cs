@@ -361,7 +361,6 @@ namespace ReportInverter
                     }
                     // fin if cc
                     int i1 = 0;
-                    i1 = 0;
                     int j1 = 0;
                     // i1 counts every source row, skipped ones included, while j1 advances by one
                     // block per written row only, so empty rows leave no gap in the output. All

@@ -60,7 +60,7 @@ namespace ReportInverter
         //eventos
         private void rfenAreaDatos_Load(object sender, EventArgs e)
         {
-            this.rfenAreaDatos.InputboxPrompt = this.lbAreaDatos.Text.ToString();
+            this.rfenAreaDatos.InputboxPrompt = this.lbAreaDatos.Text;
         }
 
         private void FormDesagrCeldas_Load(object sender, EventArgs e)
