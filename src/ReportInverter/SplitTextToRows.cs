@@ -323,39 +323,39 @@ namespace ReportInverter
                                 resFila = wsh.get_Range(wsh.Cells[hojaResInic, cSOffset], wsh.Cells[hojaResInic, cSOffset]);
 
                                 // si la columna de la que se segmenta no es la primera, extraer datos previos
-                                int maxcsnc = 0;
-                                int mincssc = 0;
-                                int radifer = 0;
+                                int cPrevFin = 0;
+                                int cPostInic = 0;
+                                int cPrevFinRes = 0;
                                 int colSegEnd = 0;
-                                int colSegRow = 0;
-                                int rspnatyn = 0;   // resta para obtener segmentos posteriores a partir del número de resultados nuevos porque no fue columna inicio
+                                int numColsPost = 0;
+                                int cPostInicRes = 0;   // resta para obtener segmentos posteriores a partir del número de resultados nuevos porque no fue columna inicio
 
-                                // With the example area C5:F9 split on E: maxcsnc=4, radifer=2 and
+                                // With the example area C5:F9 split on E: cPrevFin=4, cPrevFinRes=2 and
                                 // colSegEnd=2. segmentados is C5:D5 and resSegm is A1:B1. This
                                 // block runs only when the split column is not the first column of
                                 // the area.
                                 if (cSInic > cDInic)
                                 {
-                                    maxcsnc = cSInic - 1;
-                                    radifer = maxcsnc - numOffset;
-                                    colSegEnd = maxcsnc - cDInic + 1;
-                                    segmentados = Supp.hActiva.get_Range(Supp.hActiva.Cells[fInic, cDInic], Supp.hActiva.Cells[fInic, maxcsnc]);
-                                    resSegm = wsh.get_Range(wsh.Cells[hojaResInic, hojaResOffset], wsh.Cells[hojaResInic, radifer]);
+                                    cPrevFin = cSInic - 1;
+                                    cPrevFinRes = cPrevFin - numOffset;
+                                    colSegEnd = cPrevFin - cDInic + 1;
+                                    segmentados = Supp.hActiva.get_Range(Supp.hActiva.Cells[fInic, cDInic], Supp.hActiva.Cells[fInic, cPrevFin]);
+                                    resSegm = wsh.get_Range(wsh.Cells[hojaResInic, hojaResOffset], wsh.Cells[hojaResInic, cPrevFinRes]);
                                 }
                                 // extraer datos posteriores
                                 if (cSInic < cDFin)
                                 {
-                                    mincssc = cSInic + 1;
-                                    rspnatyn = mincssc - numOffset;
-                                    colSegRow = cDFin - mincssc + 1; // respecto a la columna seleccionada
+                                    cPostInic = cSInic + 1;
+                                    cPostInicRes = cPostInic - numOffset;
+                                    numColsPost = cDFin - cPostInic + 1; // respecto a la columna seleccionada
                                     colSegEnd = cDFin - numOffset; // respecto al área de trabajo actual
-                                    resInic = Supp.hActiva.get_Range(Supp.hActiva.Cells[fInic, mincssc], Supp.hActiva.Cells[fInic, cDFin]);
-                                    resPost = wsh.get_Range(wsh.Cells[hojaResInic, rspnatyn], wsh.Cells[hojaResInic, colSegEnd]);
+                                    resInic = Supp.hActiva.get_Range(Supp.hActiva.Cells[fInic, cPostInic], Supp.hActiva.Cells[fInic, cDFin]);
+                                    resPost = wsh.get_Range(wsh.Cells[hojaResInic, cPostInicRes], wsh.Cells[hojaResInic, colSegEnd]);
                                 }
 
                                 int dPo = 0; // offset en el área de busqueda
                                 int numRes = 1;
-                                int segmentados2 = 1;
+                                int filaRes = 1;
                                 for (int r = fInic; r <= fFin; r++)
                                 {
                                     // dPo rises by one on every pass, empty or not, so it always
@@ -417,11 +417,11 @@ namespace ReportInverter
                                                     resultSegments[l, 0] = resultado[l]; // asigna valor a celda resultado
                                                 }
                                             }
-                                            // segmentados2 is the 1-based output row where this
+                                            // filaRes is the 1-based output row where this
                                             // source row's pieces begin. The whole column of
                                             // pieces is written in one assignment, so each source
                                             // row costs one write for its pieces.
-                                            resFila.get_Resize(numRes, 1).get_Offset(segmentados2 - 1, 0).Value = resultSegments; // plantilla en memoria
+                                            resFila.get_Resize(numRes, 1).get_Offset(filaRes - 1, 0).Value = resultSegments; // plantilla en memoria
                                         }
                                         // con la opcion de formato se copian las celdas origen con su formato;
                                         // si la opcion formato esta en falso, pasa el contenido de la celda a la resultante, a pesar no tener el mismo formato del original
@@ -430,12 +430,12 @@ namespace ReportInverter
                                             if (cSInic > cDInic)
                                             {
                                                 // resultado del offset respectivo a la fila con la que se esta trabajando respecto a las columnas previas anteriores a las del segmentado
-                                                segmentados.get_Offset(dPo, 0).Copy(resSegm.get_Resize(numRes,radifer).get_Offset(segmentados2 - 1, 0));
+                                                segmentados.get_Offset(dPo, 0).Copy(resSegm.get_Resize(numRes,cPrevFinRes).get_Offset(filaRes - 1, 0));
                                             }
                                             if (cSInic < cDFin)
                                             {
                                                 // hermano de lo terior, ej. si hay cuatro columnas y la segunda se segmentó, el offset pasado es para ubicarse en la tercera columna que aún no se ha pegado la celda origen
-                                                resInic.get_Offset(dPo, 0).Copy(resPost.get_Resize(numRes, colSegRow).get_Offset(segmentados2 - 1, 0));
+                                                resInic.get_Offset(dPo, 0).Copy(resPost.get_Resize(numRes, numColsPost).get_Offset(filaRes - 1, 0));
                                             }
                                         }
                                         else
@@ -445,17 +445,17 @@ namespace ReportInverter
                                                 // The target is numRes rows tall but the source is
                                                 // one row, so Excel repeats the source values beside
                                                 // every piece.
-                                                resSegm.get_Resize(numRes, radifer).get_Offset(segmentados2 - 1, 0).Value = segmentados.get_Offset(dPo, 0).Value;
+                                                resSegm.get_Resize(numRes, cPrevFinRes).get_Offset(filaRes - 1, 0).Value = segmentados.get_Offset(dPo, 0).Value;
                                             }
                                             if (cSInic < cDFin)
                                             {
-                                                resPost.get_Resize(numRes, colSegRow).get_Offset(segmentados2 - 1, 0).Value = resInic.get_Offset(dPo, 0).Value;
+                                                resPost.get_Resize(numRes, numColsPost).get_Offset(filaRes - 1, 0).Value = resInic.get_Offset(dPo, 0).Value;
                                             }
                                         }
                                         // Example: a first row that splits into 3 pieces fills
                                         // output rows 1 to 3, so the next row starts at 4. Empty
                                         // source rows add nothing.
-                                        segmentados2 += numRes;
+                                        filaRes += numRes;
                                         dPo++; // // localiza la siguiente celda;
                                         // actualizar barra mientras corre el procedimiento
                                         if ((dPo % (pbAvance.Step)) == 0)
@@ -537,9 +537,9 @@ namespace ReportInverter
         /// </summary>
         private bool filaVacia(object[,] arrFilaActual)
         {  // itera a través de cada elemento del array -fila- hasta encontrar una celda con datos
-            int valorBajaRenglon = arrFilaActual.GetUpperBound(0);
+            int valorAltaRenglon = arrFilaActual.GetUpperBound(0);
             int valorAltaColumna = arrFilaActual.GetUpperBound(1);
-            for (int i = arrFilaActual.GetLowerBound(0); i <= valorBajaRenglon; i++)
+            for (int i = arrFilaActual.GetLowerBound(0); i <= valorAltaRenglon; i++)
                 for (int j = arrFilaActual.GetLowerBound(1); j <= valorAltaColumna; j++)
                     if (arrFilaActual[i, j] != null) // devuelve falso en cuanto encuentra una celda con datos, solo necesitaba saber si existía uno
                         return false;
