@@ -567,9 +567,9 @@ namespace ReportInverter
                 // These are declared outside the try so the finally can release whichever of them
                 // were created.
                 Excel.Range rangoDatosSel = null, filaEncPie = null, encabezado = null, encabTmp = null;
-                Excel.Range filaActual = null, nuevoEncab = null, tmpL2I = null;
+                Excel.Range filaActual = null, nuevoEncab = null, filaEncab = null;
                 Object usarFormato;
-                bool encabEstaEnPie = true;
+                bool screenUpdating = true;
                 try
                 {
                     Supp.validaAreaDatos(rfenAreaDatos);
@@ -738,7 +738,7 @@ namespace ReportInverter
                         nuevoEncab = Supp.hActiva.Range[Supp.hActiva.Cells[renIniDatos, (colFinDatos + 1)], Supp.hActiva.Cells[renIniDatos, (colFinDatos + totUnosCelsRep)]];
                         nuevoEncab.EntireColumn.Insert(Excel.XlInsertShiftDirection.xlShiftToRight);
 
-                        tmpL2I = filaActual;
+                        filaEncab = filaActual;
                         bitsBA.CopyTo(csBitsB, 0);
                         #endregion
 
@@ -757,7 +757,7 @@ namespace ReportInverter
                                     // row is no longer needed. In header mode it lies above the
                                     // current row, so the current row and the end bound shift up
                                     // by one.
-                                    tmpL2I.EntireRow.Delete(Type.Missing);
+                                    filaEncab.EntireRow.Delete(Type.Missing);
                                     if (rbFilasAbajo.Checked)
                                     {
                                         encabRenFin = encabRenFin - 1;
@@ -767,18 +767,18 @@ namespace ReportInverter
                                     encabEncontrado = false;
                                 }
                                 else if (!(ckbxSuprEncSinDetalle.Checked))
-                                    etiquetaFilas(tmpL2I, tmpL2I, anchoRep, celRepBitsB, true);
+                                    etiquetaFilas(filaEncab, filaEncab, anchoRep, celRepBitsB, true);
                                 else
                                     usado_ckbxSuprEncSinDetalle = true;
 
                                 bitsBA.CopyTo(csBitsB, 0);
-                                tmpL2I = filaActual;
+                                filaEncab = filaActual;
                             }
                             else if (filaVacia == false)
                             {
                                 // A non-empty row that is not a header is a detail row. It gets
                                 // the chosen cells of the last header in the new columns.
-                                etiquetaFilas(filaActual, tmpL2I, anchoRep, celRepBitsB, false);
+                                etiquetaFilas(filaActual, filaEncab, anchoRep, celRepBitsB, false);
                                 encabEncontrado = true;
                             }
                             else
@@ -806,11 +806,11 @@ namespace ReportInverter
                         // rule as the loop, because no following match triggers it.
                         if (encabEncontrado)
                         {
-                            tmpL2I.EntireRow.Delete(Type.Missing);
+                            filaEncab.EntireRow.Delete(Type.Missing);
                             renFinDatos--;
                         }
                         else if (!(ckbxSuprEncSinDetalle.Checked))
-                            etiquetaFilas(tmpL2I, tmpL2I, anchoRep, celRepBitsB, true);
+                            etiquetaFilas(filaEncab, filaEncab, anchoRep, celRepBitsB, true);
 
                         // Column widths are adjusted only when at least one row was removed.
                         if ((renFinDatos) < (renFinDatosOrig))
@@ -835,9 +835,9 @@ namespace ReportInverter
                 {
                     Supp.restauraAvance(pbAvance);
 
-                    // encabEstaEnPie is never changed, so screen updating is always turned back
+                    // screenUpdating is never changed, so screen updating is always turned back
                     // on.
-                    MyHostApp.ScreenUpdating = encabEstaEnPie;
+                    MyHostApp.ScreenUpdating = screenUpdating;
                     if (rangoDatosSel != null)
                         rangoDatosSel.get_Resize(1, 1).Select();
 
@@ -857,8 +857,8 @@ namespace ReportInverter
                         Marshal.FinalReleaseComObject(nuevoEncab);
                     if (encabTmp != null)
                         Marshal.FinalReleaseComObject(encabTmp);
-                    if (tmpL2I != null)
-                        Marshal.FinalReleaseComObject(tmpL2I);
+                    if (filaEncab != null)
+                        Marshal.FinalReleaseComObject(filaEncab);
                     if (filaActual != null)
                         Marshal.FinalReleaseComObject(filaActual);
                     if (encabezado != null)
@@ -887,15 +887,15 @@ namespace ReportInverter
             Excel.Range encabBuf = encabBufO as Excel.Range;
             Excel.Range onlyCell = null;
 
-            int _1erCol = 0;
+            int colActual = 0;
             int renActual = filaActual.Row;
             
             foreach (Excel.Range cellP in encabBuf)
             {
                 // Only cells that are non-empty in the reference are checked. Each one is compared
                 // with the cell in the same column of the current row.
-                _1erCol = cellP.Column;
-                onlyCell = Supp.hActiva.Range[Supp.hActiva.Cells[renActual, _1erCol], Supp.hActiva.Cells[renActual, _1erCol]];
+                colActual = cellP.Column;
+                onlyCell = Supp.hActiva.Range[Supp.hActiva.Cells[renActual, colActual], Supp.hActiva.Cells[renActual, colActual]];
                 if (cellP.Value2 != null)
                 {
                     if (!comparaFormato2(onlyCell, cellP, arrIndices))
