@@ -240,7 +240,7 @@ namespace ReportInverter
                 }
 
                 Excel.Range celdaActiva = null;
-                bool runEvents = true;
+                bool screenUpdating = true;
 
                 try
                 {
@@ -323,9 +323,9 @@ namespace ReportInverter
                 finally
                 {
                     Supp.restauraAvance(pbAvance);
-                    // runEvents is never changed, so screen updating is always switched back on,
+                    // screenUpdating is never changed, so screen updating is always switched back on,
                     // even after an error.
-                    MyHostApp.ScreenUpdating = runEvents;
+                    MyHostApp.ScreenUpdating = screenUpdating;
                     if (celdaActiva != null)
                     {
                         celdaActiva.Select();

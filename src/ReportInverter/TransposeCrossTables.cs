@@ -231,7 +231,7 @@ namespace ReportInverter
                 Excel.Range rConsolTodos = null;
                 Excel.Range rConsolCS1 = null;
                 Excel.Range rDatosWs2 = null;
-                bool saveCol = true;
+                bool screenUpdating = true;
 
                 try
                 {
@@ -288,7 +288,7 @@ namespace ReportInverter
                     object[,] arrDatosSinColSeg = new object[1, nFilasColSegWsActiva];
                     object[,] arrDatosSinColSegDataTr = new object[nFilasColSegWsActiva, 1];
 
-                    int save = 1;
+                    int nColsColSeg2 = 1;
                     int rowIni2 = 1;
                     rBodyDatosWsActiva.get_Resize(1, 1).Select();
 
@@ -318,7 +318,7 @@ namespace ReportInverter
                         }
                         rConsolTodos = wsActiva2.get_Range(wsActiva2.Cells[rowIni2, col2ColSeg + 1], wsActiva2.Cells[rowIni2 + nFilasColSegWsActiva - 1, col2ColSeg + 1]);
                         rConsolTodos.Value = arrColSegEncab;
-                        save = 2;
+                        nColsColSeg2 = 2;
                         // With headers on, the first row of the data area is the header row. Its
                         // grouping cells were read above, and the loop starts one row lower.
                         // lastRowDatos was fixed before this, so the last row is still included.
@@ -350,12 +350,12 @@ namespace ReportInverter
                     if (lastColColSeg < lastColDatos)
                     {
                         colSeg2 = colIniColSeg + nFilasColSegWsActiva;
-                        // save is 1, or 2 when headers are carried, because the header column
+                        // nColsColSeg2 is 1, or 2 when headers are carried, because the header column
                         // takes the slot after the stacked values. For B:H grouped by D:F, G:H
                         // land in D:E without headers and in E:F with them.
-                        colSeg2ini2 = colIniColSeg - col2ini + save;
+                        colSeg2ini2 = colIniColSeg - col2ini + nColsColSeg2;
 
-                        int lastCol2ini2 = lastColDatos - nFilasColSegWsActiva - col2ini + save;
+                        int lastCol2ini2 = lastColDatos - nFilasColSegWsActiva - col2ini + nColsColSeg2;
                         rDatosCS2 = Supp.hActiva.get_Range(Supp.hActiva.Cells[rowIniDatos, colSeg2], Supp.hActiva.Cells[rowIniDatos, lastColDatos]);
                         rConsolCS1 = wsActiva2.get_Range(wsActiva2.Cells[rowIni2, colSeg2ini2], wsActiva2.Cells[rowIni2 + nFilasColSegWsActiva - 1, lastCol2ini2]);
                     }
@@ -464,9 +464,9 @@ namespace ReportInverter
                     // Si hay adelanto de control, reiniciar los controles de avance
                     Supp.restauraAvance(pbAvance);
 
-                    // saveCol is never changed, so screen updating is switched back on for every
+                    // screenUpdating is never changed, so screen updating is switched back on for every
                     // way out of the run.
-                    MyHostApp.ScreenUpdating = saveCol;
+                    MyHostApp.ScreenUpdating = screenUpdating;
                     // Mejorar el manejo de los objetos Excel
                     // ===============================================================
                     GC.Collect();

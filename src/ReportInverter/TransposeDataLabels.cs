@@ -180,7 +180,7 @@ namespace ReportInverter
                 Excel.Workbooks wbooks = null;
                 Excel.Range rBodyDatosWsActiva = null;
                 Excel.Range rEtiqValWsActiva = null;
-                bool saveCol = true;
+                bool screenUpdating = true;
 
                 try
                 {
@@ -274,7 +274,7 @@ namespace ReportInverter
                     // Si hay adelanto de control, reiniciar los controles de avance
                     Supp.restauraAvance(pbAvance);
 
-                    MyHostApp.ScreenUpdating = saveCol;
+                    MyHostApp.ScreenUpdating = screenUpdating;
                     // Mejorar el manejo de los objetos Excel
                     // ===============================================================
                     GC.Collect();
