@@ -312,7 +312,7 @@ namespace ReportInverter {
             bool seEncontroL = false;
             int renFinPivote = renPivote + totRensBusq - 1;
             int renFIndex;
-            bool dime = false;
+            bool finBusqueda = false;
             int renParada = renPivote;
             int renSizeAjustado = 0;
             int avanceMeta = 10;
@@ -342,11 +342,11 @@ namespace ReportInverter {
                 // The loop stops once Find wraps back to the search block itself, or to a hit that
                 // starts above the block and runs into it. That hit is never processed, so the
                 // loop can only delete the block through the step after the loop.
-                if (resultBusqueda.Row == renPivote && renFAux == renFinPivote) dime = true;
+                if (resultBusqueda.Row == renPivote && renFAux == renFinPivote) finBusqueda = true;
                 else if (resultBusqueda.Row < renPivote && renFAux >= renPivote)
-                    dime = true;
+                    finBusqueda = true;
                 else
-                    dime = false;
+                    finBusqueda = false;
                 renSizeAjustado = renCeldasRenBorrar.Row - renParada;
                 // A negative distance means Find has wrapped to the top. With Maximum 100, start
                 // row 60 and hit row 20, the distance is 100 + 20 − 60 = 60.
@@ -381,7 +381,7 @@ namespace ReportInverter {
                     }
                     renFilaDatosL = 0;
                 }
-            } while (dime == false);
+            } while (finBusqueda == false);
             pbAvance.Increment(pbAvance.Maximum);
             Application.DoEvents();
         }

@@ -240,7 +240,7 @@ namespace ReportInverter
 					bool[] filaAntOffsetCOffset = new bool[totBitsSel]; //fila anterior en offsets de columna
 					int renHIni = 0;
 					int renHFin = 0;
-					bool esHuerfana = false;
+					bool filaVacia = false;
 
 					//Manejo de la inserción de columnas
 					int[] colsInsPos = new int[totBitsSel];
@@ -267,8 +267,8 @@ namespace ReportInverter
 						// The first pass stops at the first field row from the bottom, deleting
 						// empty rows on the way; other rows below it are left untouched.
 						termine = filaEsHuerfana(ref primFilaOk, ref valorBinarioIni, filaAntOffsetCOffset, ref renFiniPriGrupo, 
-							ref renHIni, ref renHFin, colsSelOrdCruda, ref esHuerfana);
-						if(esHuerfana)
+							ref renHIni, ref renHFin, colsSelOrdCruda, ref filaVacia);
+						if(filaVacia)
 						{
 							filaActual.EntireRow.Delete(Missing.Value);
 							// renFinDatosOr follows deletions; reubicaCols uses it as the last row
@@ -296,12 +296,12 @@ namespace ReportInverter
 							filaActual = Supp.hActiva.get_Range(Supp.hActiva.Cells[-ren, colIniDatos], 
 								Supp.hActiva.Cells[-ren, colFinDatos]);
 							if(!filaEsHuerfana(ref primFilaOk, ref valorBinarioIni, filaAntOffsetCOffset, ref renFiniPriGrupo, 
-								ref renHIni, ref renHFin, colsSelOrdCruda, ref esHuerfana))
+								ref renHIni, ref renHFin, colsSelOrdCruda, ref filaVacia))
 							{
 								// This row is not a field row, so the next field row above starts
 								// a new group.
 								renFiniPriGrupo = true;
-								if(esHuerfana)
+								if(filaVacia)
 								{
 									filaActual.EntireRow.Delete(Missing.Value);
 									renFinDatosOr -= 1;
