@@ -93,7 +93,7 @@ namespace btColumnsSel
             InitializeComponent();
         }
 
-        private void btDataSel_Load(object sender, EventArgs e)
+        private void btColumnsSel_Load(object sender, EventArgs e)
         {
             try
             {
@@ -141,9 +141,9 @@ namespace btColumnsSel
             //Variables a volatiles a esta seleccion
             renActObj = fila.Row;
             colActObj = fila.Column;
-            int finActObj = fila.Columns.Count;
+            int numColsObj = fila.Columns.Count;
             // For headers C4:F4: start column 3, 4 columns, last column 6.
-            colFinObj = colActObj + finActObj - 1;
+            colFinObj = colActObj + numColsObj - 1;
             hojaActual = fila.Worksheet;
 
             // Looks for the last filled row in any of the header columns, not in the whole sheet.

@@ -50,7 +50,7 @@ namespace btColumnsSel
             this.Controls.Add(this.btColsSel);
             this.Name = "btColumnsSel";
             this.Size = new System.Drawing.Size(20, 20);
-            this.Load += new System.EventHandler(this.btDataSel_Load);
+            this.Load += new System.EventHandler(this.btColumnsSel_Load);
             this.ResumeLayout(false);
 
         }
